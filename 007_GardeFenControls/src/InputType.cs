@@ -13,10 +13,10 @@ namespace GardeFen.Controls
         /// <summary>
         /// The element will handle only numbers.
         /// </summary>
-        Numbers,
+        Integer,
         /// <summary>
         /// The element will handle decimal numbers.
         /// </summary>
-        DecimalNumbers
+        decimalNumber
     }
 }

@@ -20,6 +20,10 @@ namespace GardeFen.Controls
         /// <summary>
         /// Empty values are not replaced  
         /// </summary>
-        No
+        NoReplacement,
+        /// <summary>
+        /// Empty values are replaced by zero.
+        /// </summary>
+        Zero
     };
 }

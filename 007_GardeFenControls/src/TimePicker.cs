@@ -597,7 +597,9 @@ namespace GardeFen.Controls
 			TextBox tbx = (TextBox)sender;
 			// The caret is hidden on every focus, because Windows shows it again each time the
 			// field gets focus.
-			HideCaret(tbx.Handle);
+			// user32 exists only on Windows; elsewhere the field takes focus with its caret.
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+				HideCaret(tbx.Handle);
 			tbx.SelectAll();
 			// Makes this field the target of the spinner arrows.
 			_selected = tbx;

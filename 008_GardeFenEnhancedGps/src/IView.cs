@@ -26,7 +26,7 @@ namespace GardeFen.EnhancedGps
         bool UseCSBKDataFeature { get; set; }
 
         /// <summary>
-        /// Above 2200 radios per repeater on the CSBK path, this is divided by 2200 as an integer.
+        /// Above 2200 radios per repeater on the CSBK path, each 2200 radios (or part) take one repeater.
         /// </summary>
         int NumberOfRadios { get; set; }
 

@@ -82,8 +82,10 @@ namespace GardeFen.CapacityPlus.Controllers
             this._view.AverageRadioToServerDataCalls = model.AverageRadioToServerDataCalls;
             this._view.AverageRadioToServerGpsArsCalls = model.AverageRadioToServerGpsArsCalls;  
             this._view.AverageServerToRadioDataCalls = model.AverageServerToRadioDataCalls;
-            this._view.EnhancedChannels = model.EnhancedChannels;
+            // A site not calculated yet keeps the view's first percentage.
+            this._view.EnhancedChannels = model.EnhancedChannels ?? this._view.EnhancedChannels;
             this._view.EnhancedGPSYes = model.EnhancedGPSYes;
+            this._view.EnhancedGPSNo = model.EnhancedGPSNo;
 
           
             // Runs at once instead of waiting for the timer, so cached results appear immediately.

@@ -82,7 +82,10 @@ namespace GardeFen.CapacityPlus.Model
         public double TotalEnhancedGPS { get; set; }
         public double TotalDataRevertChannels { get; set; }
 
-        public bool EnhancedGPSYes { get; set; }
+        /// <summary>
+        /// Yes until the view says otherwise, as the view's radio starts.
+        /// </summary>
+        public bool EnhancedGPSYes { get; set; } = true;
         public bool EnhancedGPSNo { get; set; }
 
         

@@ -8,7 +8,7 @@ namespace GardeFen.CapacityPlus.Views
         /// Required designer variable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private LCPDataGridView gridViewSites;
+        private CapacityMaxDataGridView gridViewSites;
         private CalculatorButton btnAddTalkGroup;
         private CalculatorButton btnAddSite;
         private System.Windows.Forms.TextBox tb_Site;
@@ -52,7 +52,7 @@ namespace GardeFen.CapacityPlus.Views
             this.calculatorButton = new GardeFen.Controls.CalculatorButton();
             this.btnAddSite = new GardeFen.Controls.CalculatorButton();
             this.btnAddTalkGroup = new GardeFen.Controls.CalculatorButton();
-            this.gridViewSites = new GardeFen.Controls.LCPDataGridView();
+            this.gridViewSites = new GardeFen.Controls.CapacityMaxDataGridView();
             this.pnlMessage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridViewSites)).BeginInit();
             this.SuspendLayout();

@@ -371,10 +371,8 @@ namespace GardeFen.CapacityPlus.Views
  
                 foreach (DataGridViewRow item in gridViewSites.SelectedRows)
                 {
-                    // The data-table row is removed first because item.Index reads -1 once the
-                    // grid row is gone, so the reverse order would pass an invalid index.
+                    // Removing the data-table row removes the bound grid row with it.
                     gridViewSites.RemoveDataTableRow(item.Index);
-                    gridViewSites.Rows.RemoveAt(item.Index);
                 }
                 gridViewSites.RefreshGrid();
             }

@@ -1,7 +1,6 @@
-using GardeFen.CapacityMax.Views.CapacityAnalytics.Configuration;
+using GardeFen.CapacityMaxEP.Entities.Common;
 using GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Common;
 using GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Controller;
-using GardeFen.CapacityMax.Views.Wisdom.Data;
 using System.Collections.Generic;
 
 namespace GardeFen.CapacityMax.Entities

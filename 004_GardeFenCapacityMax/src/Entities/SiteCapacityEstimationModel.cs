@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GardeFen.CapacityMax.Properties;
 
 namespace GardeFen.CapacityMax.Entities
 {

@@ -64,7 +64,7 @@ namespace GardeFen.CapacityMax.Entities
                 {
                 if (this.ChannelType == GpsChannelType.DATA_REVERT)
                 {
-                    if (this.DataType == GpsDataType.ENHANCED_GPS)
+                    if (this.DataType == GpsDataType.IP_DATA)
                     {
                         // With AverageLocationUpdates as minutes between updates, 1/x is updates
                         // per radio per minute; e.g. 200 radios at 2 minutes plus 10 text radios

@@ -1,5 +1,5 @@
 using System;
-using GardeFen.CapacityMax.Properties;
+using GardeFen.CapacityMaxEP.Entities.Common;
 
 namespace GardeFen.CapacityMax.Entities
 {

@@ -226,7 +226,7 @@ namespace GardeFen.CapacityPlusConventionalLoading.Common
         /// such as LoadingCalculator.ValuePair, therefore match only the same instances. A null
         /// list throws, and so does a null element in list1.
         /// </summary>
-        public static bool ListComparer<T>(List<T> list1, List<T> list2)
+        public static bool ListComparer<T>(this List<T> list1, List<T> list2)
         {
             // Lists of different lengths are unequal, and no element is compared.
             if (list1.Count != list2.Count)
@@ -254,12 +254,12 @@ namespace GardeFen.CapacityPlusConventionalLoading.Common
         /// up. Any other key type throws InvalidCastException. With nothing selected, the unboxing
         /// throws NullReferenceException.
         /// </summary>
-        public static T GetComboSelectedItem<T>(ComboBox comboBox)
+        public static T GetComboSelectedItem<T>(this ComboBox comboBox)
         {
             return ((KeyValuePair<T, string>)comboBox.SelectedItem).Key;
         }
 
-        public static void BindComboBox(ComboBox comboBox, Object list)
+        public static void BindComboBox(this ComboBox comboBox, Object list)
         {
             // The list must enumerate KeyValuePair items, such as the dictionaries above. "Key"
             // and "Value" are the names of that type's properties.
@@ -275,7 +275,7 @@ namespace GardeFen.CapacityPlusConventionalLoading.Common
         /// Every item in the cell must be a KeyValuePair with key type T. Otherwise Cast throws
         /// InvalidCastException when ToList runs.
         /// </summary>
-        public static List<T> GetCellItemsAsList<T>(DataGridViewComboBoxCell cell)
+        public static List<T> GetCellItemsAsList<T>(this DataGridViewComboBoxCell cell)
         {
             return cell.Items.Cast<KeyValuePair<T, string>>().Select(i => i.Key).ToList();
         }

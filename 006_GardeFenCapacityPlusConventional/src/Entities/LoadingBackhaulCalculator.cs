@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GardeFen.CapacityPlusConventionalLoading.Common;
 using GardeFen.CapacityPlusConventionalLoading.Model;
-using GardeFen.CapacityPlusConventionalLoading.Common.Utils;
+using static GardeFen.CapacityPlusConventionalLoading.Common.Utils;
 
 namespace GardeFen.CapacityPlusConventionalLoading.Entities
 {

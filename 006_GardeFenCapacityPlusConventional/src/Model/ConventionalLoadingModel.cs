@@ -25,10 +25,10 @@ namespace GardeFen.CapacityPlusConventionalLoading.Model
         {
             get
             {
-                // Only the EXECELLENT and GREAT grades use the ExcellentAndGreat profile table;
+                // Only the EXCELLENT and GREAT grades use the ExcellentAndGreat profile table;
                 // every other grade reads the GoodAndFair table. The same TrafficProfile value can
                 // therefore show different text under different grades.
-                return GradeOfService != GradeOfServiceEnum.EXECELLENT  &&
+                return GradeOfService != GradeOfServiceEnum.EXCELLENT  &&
                     GradeOfService != GradeOfServiceEnum.GREAT 
                         ? GoodAndFairTrafficProfiles.FirstOrDefault(x => x.Key == TrafficProfile).Value
                         : ExcellentAndGreatTrafficProfiles.FirstOrDefault(x => x.Key == TrafficProfile).Value;

@@ -12,6 +12,7 @@ using GardeFen.CapacityPlusConventionalLoading.Controller;
 using GardeFen.CapacityPlusConventionalLoading.Model;
 using GardeFen.CapacityPlusConventionalLoading.Properties;
 using GardeFen.CapacityMaxEP.Views.Common;
+using GardeFen.CapacityMax.Views.Commom;
 using System.IO;
 
 namespace GardeFen.CapacityPlusConventionalLoading.View
@@ -76,7 +77,7 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 			EnableBackhaul(enableBackhaul);
 			InitializeUI();
 			AddHandlers();
-			InitializeCalculation(dgvConventionalLoading.CurrentRow);
+			InitializeCalculation(dgvConventionalLoading.Rows[0]);
 		}
 
 		private void InitializeComboboxes()
@@ -253,6 +254,7 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 		{
 			dgvConventionalLoading.NotifyCurrentCellDirty(true);
 			dgvConventionalLoading.CommitEdit(DataGridViewDataErrorContexts.Commit);
+			dgvConventionalLoading.CurrentCell.Value = ((ComboBox)sender).SelectedValue;
 			ValueChanged(dgvConventionalLoading.CurrentCell);
 		}
 
@@ -370,7 +372,7 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 			string cssFolder = System.IO.Path.Combine(Environment.CurrentDirectory, "html\\css");
 			string jsFolder = System.IO.Path.Combine(Environment.CurrentDirectory, "html\\js");
 			string imgFolder = System.IO.Path.Combine(Environment.CurrentDirectory, "html\\img");
-			string versionString = Info.ReportAndSystemVersion;
+			string versionString = GardeFen.CapacityMax.Entities.Info.Version;
 
 			StringBuilder HTMLResult = new StringBuilder(System.IO.File.ReadAllText(System.IO.Path.Combine(Environment.CurrentDirectory, "html\\capacity_plus_conventional_loading.html"), Encoding.UTF8));
 

@@ -124,8 +124,8 @@ namespace GardeFen.EnhancedGps.Model
             }
             else
             {
-                // Integer division: 5000 radios gives 5000 / 2200 = 2, times 2 = 4 slots.
-                return (NumberOfRadios / 2200) * 2;
+                // At most 2200 radios per repeater: 5000 radios gives ceil(5000 / 2200) = 3, times 2 = 6 slots.
+                return Math.Ceiling(NumberOfRadios / 2200D) * 2;
             }
         }
 

@@ -130,6 +130,12 @@ namespace GardeFen.IPSiteConnect
         {
             Bitmap bmp = new Bitmap(this.Width, this.Height);
             this.DrawToBitmap(bmp, new Rectangle(new Point(0, 0), bmp.Size));
+            // Mono's DrawToBitmap leaves out the child controls, so the devices are drawn over
+            // the links here, back to front.
+            foreach (Control c in Controls.Cast<Control>().Reverse())
+            {
+                c.DrawToBitmap(bmp, c.Bounds);
+            }
             return bmp;
         }
 
@@ -239,6 +245,7 @@ namespace GardeFen.IPSiteConnect
             if (selectedControl is RdacControl)
             {
                 rc = ((RdacControl)this.selectedControl).Clone();
+                rc.Model.Repeaters.ForEach(r => r.AddRdac(rc.Model));
                 NewControl(rc);
             }
             else if (selectedControl is RepeaterControl)
@@ -517,7 +524,7 @@ namespace GardeFen.IPSiteConnect
         /// </summary>
         private void ControlMouseUp(object sender, MouseEventArgs e)
         {
-            if (selectedControl.Top < DROP_AREA_HEIGHT_SIZE)
+            if (selectedControl != null && selectedControl.Top < DROP_AREA_HEIGHT_SIZE)
             {
                 DragDeleteControl(selectedControl);
             }
@@ -539,7 +546,8 @@ namespace GardeFen.IPSiteConnect
             }
             // The colour is saved so DragAreaToCrop and ConfigureControlStyleAfterQuitDelete can
             // undo the red shade.
-            controlColor = selectedControl.BackColor;
+            if (selectedControl != null)
+                controlColor = selectedControl.BackColor;
             // Resets the minimum size kept from the last drag. ResizeAutoParentResize keeps these
             // values while the children reach past the screen size.
             parentWidth = 1349;

@@ -44,12 +44,6 @@ namespace GardeFen.IPSiteConnect
             lbChannels.SelectedIndex = 0;
 
             cppColors.OnSelectedColorChangeEvent += cppColors_OnSelectedColorChangeEvent;
-            Move += EditWideAreaChannel_Move;
-        }
-
-        private void EditWideAreaChannel_Move(object sender, EventArgs e)
-        {
-            Text = lbChannels.Width.ToString();
         }
 
         private void cppColors_OnSelectedColorChangeEvent(Color color)

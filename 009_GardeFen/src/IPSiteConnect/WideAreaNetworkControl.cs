@@ -60,8 +60,12 @@ namespace GardeFen.IPSiteConnect
 
             // The legend resizes itself to fit its rows each time it paints. With no channels y
             // stays 40, so the height becomes 45. With two channels of line height h, the height
-            // becomes 40 + 2(h + 5) + 5.
-            this.Height = y + 5;
+            // becomes 40 + 2(h + 5) + 5. A changed height is painted again at the new size.
+            if (this.Height != y + 5)
+            {
+                this.Height = y + 5;
+                Invalidate();
+            }
         }
 
         #region Component Designer generated code
@@ -214,8 +218,6 @@ namespace GardeFen.IPSiteConnect
 
 
     enum DragDirection { horizontal, vertical };
-
-    public enum BandWidthView { WAN, ALL };
 
     /// <summary>
     /// These members only carry default coordinates and sizes for the diagram; the numbers are read

@@ -267,7 +267,7 @@ namespace GardeFen.CapacityPlus.Views.LinkedCapacityPlus
             // 
             this.ctxtLocalUsers.AllowZero = true;
             this.ctxtLocalUsers.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ctxtLocalUsers.Input = GardeFen.Controls.InputType.decimalNumber;
+            this.ctxtLocalUsers.Input = GardeFen.Controls.InputType.Integer;
             this.ctxtLocalUsers.IsValid = true;
             this.ctxtLocalUsers.Location = new System.Drawing.Point(363, 16);
             this.ctxtLocalUsers.MaximumValue = 9999;

@@ -42,9 +42,8 @@ namespace GardeFen.CapacityPlus.Views.LinkedCapacityPlus
         {
             get
             {
-                // Reads the stored count for a key such as "Site 3"; the setter writes only the
-                // text box.
-                return LcpUser.Instance.GetWideUser("Site " + SelectedSite);
+                // The box is filled from the grid's count for "Site n" when the page is shown.
+                return Convert.ToInt32(ctxtWideUsers.Text);
             }
             set
             {
@@ -67,7 +66,7 @@ namespace GardeFen.CapacityPlus.Views.LinkedCapacityPlus
         {
             get
             {
-                return LcpUser.Instance.GetLocalUser("Site " + SelectedSite);
+                return Convert.ToInt32(ctxtLocalUsers.Text);
             }
             set
             {
@@ -126,7 +125,7 @@ namespace GardeFen.CapacityPlus.Views.LinkedCapacityPlus
             }
             set
             {
-                radioGPSYes.Checked = true;
+                radioGPSYes.Checked = value;
             }
         }
         public bool EnhancedGPSNo
@@ -137,7 +136,7 @@ namespace GardeFen.CapacityPlus.Views.LinkedCapacityPlus
             }
             set
             {
-                radioGPSNo.Checked = true;
+                radioGPSNo.Checked = value;
             }
         }
         public double AverageRadioToServerGpsArsCalls
@@ -251,6 +250,7 @@ namespace GardeFen.CapacityPlus.Views.LinkedCapacityPlus
             // Reload the stored count for the current SelectedSite before rechecking, so the
             // minimum follows the chosen site.
             gridLocalUser = LcpUser.Instance.GetLocalUser("Site " + SelectedSite);
+            ctxtWideUsers.Text = Convert.ToString(LcpUser.Instance.GetWideUser("Site " + SelectedSite));
             local_item_Changed(null, null);
         }
         private int gridLocalUser = 0;

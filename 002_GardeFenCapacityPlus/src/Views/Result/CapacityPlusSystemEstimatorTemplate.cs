@@ -361,7 +361,7 @@ namespace GardeFen.CapacityPlus.Views.Result
   			    } 
                 else
                 {
-                    LinkedCapacityPlusTemplate.TotalWideUsers = 0;
+                    // A single-site system has no wide-area users to set.
                 }
             }
         }
@@ -390,7 +390,7 @@ namespace GardeFen.CapacityPlus.Views.Result
                 }
                 else
                 {
-                    LinkedCapacityPlusTemplate.AverageWideVoiceCalls = 0;
+                    // A single-site system has no wide-area calls to set.
                 }
             }
         }
@@ -454,7 +454,7 @@ namespace GardeFen.CapacityPlus.Views.Result
                 }
                 else
                 {
-                    LinkedCapacityPlusTemplate.TotalWideUsers = 0;
+                    // A single-site system has no wide-area users to set.
                 }
             }
         }
@@ -625,11 +625,11 @@ namespace GardeFen.CapacityPlus.Views.Result
             {
                 if (LinkedCapacityPlusTemplate != null)
                 {
-                    LinkedCapacityPlusTemplate.EnhancedGPSYes = true;
+                    LinkedCapacityPlusTemplate.EnhancedGPSYes = value;
                 }
                 else
                 {
-                    CapacityPlusTemplate.enhancedGPSYes = true;
+                    CapacityPlusTemplate.enhancedGPSYes = value;
                 }
             }
         }
@@ -654,11 +654,11 @@ namespace GardeFen.CapacityPlus.Views.Result
             {
                 if (LinkedCapacityPlusTemplate != null)
                 {
-                    LinkedCapacityPlusTemplate.EnhancedGPSNo = true;
+                    LinkedCapacityPlusTemplate.EnhancedGPSNo = value;
                 }
                 else
                 {
-                    CapacityPlusTemplate.enhancedGPSNo = true;
+                    CapacityPlusTemplate.enhancedGPSNo = value;
                 }
             }
         }

@@ -40,7 +40,7 @@ namespace GardeFen.CapacityMaxEP.Entities.Common
         /// Parallel to ProfilesConfigurations: entry i in both lists belongs to the same profile,
         /// so they must only be changed together.
         /// </summary>
-        public List<KeyValuePair<System.String, System.Object> > Profiles { get; set; }
+        public List<KeyValuePair<System.String, dynamic> > Profiles { get; set; }
         public List<KeyValuePair<System.String, System.Object> > ProfilesConfigurations { get; set; }
         public List<String> DefaultProfilesNames { get; set; }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using GardeFen.CapacityMax.Entities;
+using GardeFen.CapacityMaxEP.Entities.Common;
 
 namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Model
 {

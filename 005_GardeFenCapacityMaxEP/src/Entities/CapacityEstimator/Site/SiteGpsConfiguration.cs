@@ -9,7 +9,8 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site
         {
             TRUNKED = 0,
             DATA_REVERT,
-            ENHANCED_DATA_REVERT
+            ENHANCED_DATA_REVERT,
+            NONE
         }
 
         public enum GpsDataType

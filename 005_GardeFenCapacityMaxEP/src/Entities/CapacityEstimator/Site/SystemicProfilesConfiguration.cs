@@ -127,18 +127,18 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site
         {
             int isvoice = (configuration.profileType.Equals(profileUtil.VOICE_PROFILE_NAME)) ? 1 : 0;
 
-            System.Console.WriteLine("ProfileNumberOfUserPerDevices : " + configuration.ProfileNumberOfUserPerDevices);
-            System.Console.WriteLine("profileType : " + configuration.profileType);
-            System.Console.WriteLine("profileName : " + configuration.profileName);
-            System.Console.WriteLine("profileCallRate : " + configuration.profileCallRate);
-            System.Console.WriteLine("profileCallDuration : " + configuration.profileCallDuration);
-            System.Console.WriteLine("profileScope : " + configuration.profileScope);
-            System.Console.WriteLine("profileSource : " + configuration.profileSource);
-            System.Console.WriteLine("Voice(1)/Data(0): " + isvoice);
-            System.Console.WriteLine("profilePercentRadioToRadio : " + configuration.profilePercentRadioToRadio);
-            System.Console.WriteLine("profilePercentRadioToApp : " + configuration.profilePercentRadioToApp);
-            System.Console.WriteLine("profilePercentAppToRadio : " + configuration.profilePercentAppToRadio);
-            System.Console.WriteLine("profileTargetRFSitesPerPTT : " + configuration.profileTargetRFSitesPerPTT);
+            global::System.Console.WriteLine("ProfileNumberOfUserPerDevices : " + configuration.ProfileNumberOfUserPerDevices);
+            global::System.Console.WriteLine("profileType : " + configuration.profileType);
+            global::System.Console.WriteLine("profileName : " + configuration.profileName);
+            global::System.Console.WriteLine("profileCallRate : " + configuration.profileCallRate);
+            global::System.Console.WriteLine("profileCallDuration : " + configuration.profileCallDuration);
+            global::System.Console.WriteLine("profileScope : " + configuration.profileScope);
+            global::System.Console.WriteLine("profileSource : " + configuration.profileSource);
+            global::System.Console.WriteLine("Voice(1)/Data(0): " + isvoice);
+            global::System.Console.WriteLine("profilePercentRadioToRadio : " + configuration.profilePercentRadioToRadio);
+            global::System.Console.WriteLine("profilePercentRadioToApp : " + configuration.profilePercentRadioToApp);
+            global::System.Console.WriteLine("profilePercentAppToRadio : " + configuration.profilePercentAppToRadio);
+            global::System.Console.WriteLine("profileTargetRFSitesPerPTT : " + configuration.profileTargetRFSitesPerPTT);
         }
     }
 }

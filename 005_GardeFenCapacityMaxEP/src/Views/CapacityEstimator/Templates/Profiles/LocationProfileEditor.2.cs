@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using GardeFen.CapacityMaxEP.Controller.ViewModels.CapacityEstimator;
 using GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site;
 using static GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site.SiteGpsConfiguration;
 

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 using GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site;
-using GardeFen.CapacityMaxEP.ViewData.Site;
-using GardeFen.CapacityMaxEP.BusinessObjectives.CapacityEstimator.Site;
-using GardeFen.CapacityMaxEP.ViewData;
-using GardeFen.CapacityMaxEP.ViewData.CapacityEstimator.Template;
-using GardeFen.CapacityMaxEP.CapacityEstimatorModels.ValueObjects;
 
 namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
 {

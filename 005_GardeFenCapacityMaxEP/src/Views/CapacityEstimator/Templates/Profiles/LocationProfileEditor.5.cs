@@ -1,5 +1,6 @@
 using GardeFen.CapacityMaxEP.Entities.Common;
 using GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Profiles;
+using GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site;
 using System;
 using System.Windows.Forms;
 
@@ -12,12 +13,12 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
             ProfileID_Temp = profile.ProfileID.Value;
             LocationProfileName = profile.ProfileName.Value;
 
-            CurrentChannelType = profile.ProfileCurrentChannelType.Value;
-            CurrentGpsDataType = profile.ProfileCurrentGpsDataType.Value;
-            CurrentGatewayType = profile.ProfileCurrentGatewayType.Value;
+            CurrentChannelType = (SiteGpsConfiguration.GpsChannelType)profile.ProfileCurrentChannelType.Value;
+            CurrentGpsDataType = (SiteGpsConfiguration.GpsDataType)profile.ProfileCurrentGpsDataType.Value;
+            CurrentGatewayType = (SiteGpsConfiguration.GpsGatewayType)profile.ProfileCurrentGatewayType.Value;
             UpdateRate = profile.ProfileUpdateRate.Value;
-            CurrentWindowSize = profile.ProfileCurrentWindowSize.Value;
-            CurrentPeriodicWindowReservation = profile.ProfileCurrentPeriodicWindowReservation.Value;
+            CurrentWindowSize = (SiteGpsConfiguration.WindowSizeType)profile.ProfileCurrentWindowSize.Value;
+            CurrentPeriodicWindowReservation = (SiteGpsConfiguration.PeriodicWindowReservationType)profile.ProfileCurrentPeriodicWindowReservation.Value;
 
             // Order matters: the _Temp values are derived from the fields just loaded, so the
             // fields must be set first.

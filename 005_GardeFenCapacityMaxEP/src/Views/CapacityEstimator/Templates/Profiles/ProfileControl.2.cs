@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using GardeFen.CapacityMaxEP.Entities.Common;
-using GardeFen.CapacityMaxEP.Entities.Cors;
-using GardeFen.CapacityMaxEP.Entities.UserInterface;
 using GardeFen.CapacityMaxEP.Views.Forms;
 #endregion
 
@@ -64,6 +62,12 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
             pnlContainer.Controls.Clear();            
             pnlContainer.Controls.Add(profile.Value);
             UpdateViewFromConfiguration(profile.Value, profile.Value.Configuration);
+        }
+        #endregion
+        #region Shows a Configuration in its Editor
+        private void UpdateViewFromConfiguration(dynamic editor, dynamic configuration)
+        {
+            editor.UpdateViewFromConfiguration(configuration);
         }
         #endregion
     }

@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GardeFen.CapacityMaxEP.Entities.Common;
-using GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles.ProfileUtilities;
+using GardeFen.CapacityMaxEP.Views.Forms;
 using Newtonsoft.Json;
 
 namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles

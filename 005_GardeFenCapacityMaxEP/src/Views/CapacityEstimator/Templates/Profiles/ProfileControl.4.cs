@@ -33,8 +33,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
             }
             else
             {
-                // This message uses editedProfile.ProfileName rather than Value.ProfileName_Temp.
-                System.Windows.Forms.MessageBox.Show(ProfileControl._RENAMING_PROFILE_P1_ + editedProfile.ProfileName + ProfileControl._RENAMING_PROFILE_P2_, ProfileControl._TOOL_NAME_);
+                System.Windows.Forms.MessageBox.Show(ProfileControl._RENAMING_PROFILE_P1_ + editedProfile.Value.ProfileName_Temp + ProfileControl._RENAMING_PROFILE_P2_, ProfileControl._TOOL_NAME_);
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GardeFen.CapacityMaxEP.Entities.Common;
 using GardeFen.CapacityMaxEP.Entities.CapacityEstimator.System;
+using GardeFen.CapacityMaxEP.Views.Forms;
 
 namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
 {
@@ -12,12 +13,13 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
 
         private void BtnNew_Click(object sender, EventArgs e)
         {
-            ChangeState(States.New);
             // A new profile is not tied to any list item, so any current selection is cleared.
             if (lstProfiles.SelectedItems != null && lstProfiles.SelectedItems.Count > 0)
             {
                 lstProfiles.SelectedItems[0].Selected = false;
             }
+            // Set after the selection is cleared, whose handler resets the state to Initial.
+            ChangeState(States.New);
 
             // Only one editor is shown at a time, so the previous one is removed before the new
             // one is added.

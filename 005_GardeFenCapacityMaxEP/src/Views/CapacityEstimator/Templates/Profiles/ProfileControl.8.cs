@@ -18,7 +18,8 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
             New,
             Delete,
             Edit,
-            Save
+            Save,
+            None
         }
 
         private enum Profiles

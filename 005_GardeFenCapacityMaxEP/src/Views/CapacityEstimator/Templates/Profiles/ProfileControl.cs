@@ -1,12 +1,10 @@
 using GardeFen.CapacityMaxEP.Entities.Common;
 using GardeFen.CapacityMaxEP.Entities.CapacityEstimator.System;
-using GardeFen.Importer.Model;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Web.Script.Serialization;
 using GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site;
-using GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Sector.APRTech;
 using Newtonsoft.Json;
 
 namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
@@ -139,7 +137,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
                 VoiceProfileEditor.NotifyRemoving += applicationDelete_Event;
                 VoiceProfileEditor.NotifySaving += applicationSave_Event;
                 VoiceProfileEditor.Dock = DockStyle.Fill;
-                VoiceProfileEditor.UpdateModelFromConfiguration(profile);
+                VoiceProfileEditor.UpdateModelFromConfiguration(profile.Value);
                 ListViewItem VoiceProfileItem = new ListViewItem(VoiceProfileEditor.Configuration.ProfileName);
                 // The group index fixes the category: 0 voice, 1 text, 2 location, 3 raw data.
                 // This order has to match the groups defined on lstProfiles, or the profile lands
@@ -160,7 +158,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
                 TextProfileEditor.NotifyRemoving += applicationDelete_Event;
                 TextProfileEditor.NotifySaving += applicationSave_Event;
                 TextProfileEditor.Dock = DockStyle.Fill;
-                TextProfileEditor.UpdateModelFromConfiguration(profile);
+                TextProfileEditor.UpdateModelFromConfiguration(profile.Value);
                 ListViewItem TextProfileItem = new ListViewItem(TextProfileEditor.Configuration.ProfileName);
                 TextProfileItem.Group = lstProfiles.Groups[1];
                 TextProfileItem.Tag = TextProfileEditor.Configuration.ProfileID;
@@ -173,7 +171,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
                 LocationProfileEditor.NotifyRemoving += applicationDelete_Event;
                 LocationProfileEditor.NotifySaving += applicationSave_Event;
                 LocationProfileEditor.Dock = DockStyle.Fill;
-                LocationProfileEditor.UpdateModelFromConfiguration(profile);
+                LocationProfileEditor.UpdateModelFromConfiguration(profile.Value);
                 ListViewItem LocationProfileItem = new ListViewItem(LocationProfileEditor.Configuration.ProfileName);
                 LocationProfileItem.Group = lstProfiles.Groups[2];
                 LocationProfileItem.Tag = LocationProfileEditor.Configuration.ProfileID;
@@ -187,7 +185,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
                 RawDataProfileEditor.NotifyRemoving += applicationDelete_Event;
                 RawDataProfileEditor.NotifySaving += applicationSave_Event;
                 RawDataProfileEditor.Dock = DockStyle.Fill;
-                RawDataProfileEditor.UpdateModelFromConfiguration(profile);
+                RawDataProfileEditor.UpdateModelFromConfiguration(profile.Value);
                 ListViewItem RawDataProfileItem = new ListViewItem(RawDataProfileEditor.Configuration.ProfileName);
                 RawDataProfileItem.Group = lstProfiles.Groups[3];
                 RawDataProfileItem.Tag = RawDataProfileEditor.Configuration.ProfileID;

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace GardeFen.CapacityMax.Entities
+namespace GardeFen.CapacityMaxEP.Entities.Common
 {
     /// <summary>
     /// Both JSON fields are required, so deserializing an object missing "sites" or "calls" throws
