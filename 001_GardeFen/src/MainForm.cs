@@ -17,7 +17,10 @@ namespace GardeFen
             Controls.Add(tabs);
             AddForm("IP Site Connect", new FrIpSiteConnectCalculator());
             AddPage("Enhanced GPS", EnhancedGpsPage());
+            AddForm("Conventional Loading", new CapacityPlusConventionalLoading.View.ConventionalLoadingView(enableBackhaul: true));
             AddCapacityPlus();
+            AddPage("Capacity Max", new GardeFen.CapacityMax.Views.CapacityMaxView());
+            AddPage("Capacity Max EP", CapacityMaxEPTab.Create());
         }
 
         /// <summary>

@@ -294,6 +294,8 @@ namespace GardeFen.CapacityPlus.Views
 
         private void dataGridView_HeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // Mono raises no CellMouseDown for a header, so the clicked site is taken here too.
+            CurrentSite = gridViewSites.GetColumnName(e.ColumnIndex);
             // Same column minimum as removeColumn, so the hint appears only when a delete would
             // act.
             if (gridViewSites.ColumnCount > 2 && CurrentSite != "USERS")

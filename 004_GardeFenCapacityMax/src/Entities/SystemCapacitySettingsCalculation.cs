@@ -1,5 +1,5 @@
 using System;
-using GardeFen.CapacityMaxEP.Entities.Common;
+using AvgRFSitesPerCallList = GardeFen.CapacityMaxEP.Entities.Common.AvgRFSitesPerCallList;
 
 namespace GardeFen.CapacityMax.Entities
 {

@@ -176,6 +176,15 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 				gradeOfServiceCell.ValueMember = "Key";
 			}
 
+			// Mono's new-row placeholder shows no values: a real row takes its place and gets the defaults.
+			if (gradeOfServiceCell.Value == null)
+			{
+				dgvConventionalLoading.Rows.Add();
+				SetDefaultRow(rowIndex);
+				dgvConventionalLoading.CurrentCell = dgvConventionalLoading.Rows[rowIndex].Cells[dgvConventionalLoading.CurrentCell.ColumnIndex];
+				return;
+			}
+
 			// Depends on the grade cell set just above, because the grade decides which profile
 			// list applies.
 			var trafficProfileCell = (DataGridViewComboBoxCell)row.Cells[1];
@@ -230,6 +239,9 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 			cmbMoreChain.SelectedIndexChanged += CmbMoreChain_SelectedIndexChanged;
 			btnPrint.Click += BtnPrint_Click;
 			btnHelp.Click += BtnHelp_Click;
+			// Mono's combo cells cannot parse their display text back to a key: the edit is dropped,
+			// the picked key having been set by ComboBox_SelectedIndexChanged.
+			dgvConventionalLoading.DataError += (sender, e) => dgvConventionalLoading.CancelEdit();
 		}
 
 		/// <summary>
@@ -254,6 +266,7 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 		{
 			dgvConventionalLoading.NotifyCurrentCellDirty(true);
 			dgvConventionalLoading.CommitEdit(DataGridViewDataErrorContexts.Commit);
+			// The picked key itself, as Mono commits the combo's previous text.
 			dgvConventionalLoading.CurrentCell.Value = ((ComboBox)sender).SelectedValue;
 			ValueChanged(dgvConventionalLoading.CurrentCell);
 		}
@@ -345,8 +358,8 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 					cmbMoreChain.Enabled = ckbBackhaul.Checked;
 
 					dgvConventionalLoading.Rows.Clear();
-					// The rows were just cleared, so defaults go into whatever row remains at
-					// index 0.
+					// The rows were just cleared: a first row is added and given its defaults, as at start-up.
+					dgvConventionalLoading.Rows.Add();
 					SetDefaultRow(0);
 				}
 			}

@@ -66,8 +66,10 @@ namespace GardeFen.Tests.CapacityMaxEP
 
         public dynamic Editor { get { return Container.Controls.Count > 0 ? Container.Controls[0] : null; } }
 
+        /// <summary>Clicks a profile in the list, as a user does (a selected one is clicked afresh).</summary>
         public void Select(string profileName)
         {
+            List.SelectedItems.Clear();
             List.Items.Cast<ListViewItem>().First(i => i.Text == profileName).Selected = true;
             Application.DoEvents();
         }

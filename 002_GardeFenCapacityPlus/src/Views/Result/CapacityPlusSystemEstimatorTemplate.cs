@@ -800,10 +800,8 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             else
             {
-                // Every non-"CE" value hides the shared error label. The last setter called during
-                // a calculation therefore decides whether the error shows: a "CE" cell followed by
-                // a normal cell leaves the error label hidden, while the "CE" cell stays red.
-                lblError.Visible = false;
+                // A normal cell leaves the shared error label as it is, so one "CE" cell keeps it
+                // shown; StartCalculationProcess hides it before each calculation.
                 label.ForeColor = Color.Black;
             }
 

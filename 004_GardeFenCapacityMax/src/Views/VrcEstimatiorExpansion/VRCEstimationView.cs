@@ -238,7 +238,7 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            using (var dialog = new SaveFileDialog { Filter = "VRC Estimation (*.vrc)|*.vrc", DefaultExt = "vrc" })
+            using (var dialog = new SaveFileDialog { Filter = "VRC Estimation (*.vrc)|*.vrc", DefaultExt = "vrc", RestoreDirectory = true })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     SaveEstimation(dialog.FileName);
@@ -247,7 +247,7 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion
 
         private void BtnLoad_Click(object sender, EventArgs e)
         {
-            using (var dialog = new OpenFileDialog { Filter = "VRC Estimation (*.vrc)|*.vrc" })
+            using (var dialog = new OpenFileDialog { Filter = "VRC Estimation (*.vrc)|*.vrc", RestoreDirectory = true })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     LoadEstimation(dialog.FileName);
@@ -339,10 +339,16 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion
             nudNumberOfSitesInTheCapacityMax.ValueChanged += (sender, e) => _controller.ComputeAverageNumberOfSitesPerCall();
             chkIsDefaultAverageNumberOfSites.CheckedChanged += (sender, e) => nudCustomAverageNumberOfSites.Enabled = !chkIsDefaultAverageNumberOfSites.Checked;
 
+            // A last empty row takes the space left, so the rows above keep their heights.
+            foreach (TableLayoutPanel table in new[] { tlpSystem, tlpExpansions, tlpResults })
+            {
+                table.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+                table.RowCount++;
+            }
             var tlpContent = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 3 };
-            tlpContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 42F));
-            tlpContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
-            tlpContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 33F));
+            tlpContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
+            tlpContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 28F));
+            tlpContent.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 32F));
             tlpContent.Controls.Add(new GroupBox { Text = "System and Licenses", Dock = DockStyle.Fill, Controls = { tlpSystem } }, 0, 0);
             tlpContent.Controls.Add(new GroupBox { Text = "VRC Expansions (CMSS Talkpaths)", Dock = DockStyle.Fill, Controls = { tlpExpansions } }, 1, 0);
             tlpContent.Controls.Add(new GroupBox { Text = "Results", Dock = DockStyle.Fill, Controls = { tlpResults } }, 2, 0);

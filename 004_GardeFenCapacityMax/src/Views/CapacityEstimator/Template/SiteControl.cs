@@ -279,8 +279,6 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
         private void InitializeComponent()
         {
             this.tlpInputs = CreateTable();
-            this.tlpInputs.Dock = DockStyle.Top;
-            this.tlpInputs.AutoSize = true;
             this.tlpResults = CreateTable();
             this.flWarnings = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
 
@@ -322,6 +320,9 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
             AddRow(tlpInputs, "Text Updates per Minute", nudTextUpdatesPerMinute);
             AddRow(tlpInputs, "Periodic Window Reservation (%)", cmbPeriodicWindowReservation);
             AddRow(tlpInputs, "Window Size", cmbWindowSize);
+            // A last empty row takes the space left, so the rows above keep their heights.
+            this.tlpInputs.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            this.tlpInputs.RowCount++;
 
             this.lblNumberOfTrunkedRepeater = AddResult("Number of Trunked Repeaters Required");
             this.lblBlockingPercent = AddResult("Blocking (%)");

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using GardeFen.CapacityMax.Entities;
-using GardeFen.CapacityMaxEP.Entities.Common;
+using AvgRFSitesPerCallList = GardeFen.CapacityMaxEP.Entities.Common.AvgRFSitesPerCallList;
 
 namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Model
 {

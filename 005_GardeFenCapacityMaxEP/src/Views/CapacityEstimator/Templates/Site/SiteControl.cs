@@ -31,12 +31,22 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
 
         public string SiteID { get; private set; }
 
+        /// <summary>
+        /// The last estimate shown.
+        /// </summary>
+        public SiteCapacityEstimation Estimation { get; private set; }
+
+        /// <summary>
+        /// A site named ProfileUtil.APPLICATION_SITE is the applications pseudo-site: the calculator
+        /// knows it by both its ID and its name, so it keeps that word for both and has one copy.
+        /// </summary>
         public SiteControl(ProfileUtil profileUtil, string siteName)
         {
             this.profileUtil = profileUtil;
-            SiteID = Guid.NewGuid().ToString();
+            SiteID = siteName == ProfileUtil.APPLICATION_SITE ? siteName : Guid.NewGuid().ToString();
             InitializeComponent();
             tbSiteName.Text = siteName;
+            tbSiteName.Enabled = nudSiteCopies.Enabled = SiteID != ProfileUtil.APPLICATION_SITE;
             BindProfiles();
             tbSiteName.TextChanged += (sender, e) => OnSiteChanged();
             nudSiteCopies.ValueChanged += (sender, e) => OnSiteChanged();
@@ -143,6 +153,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
         /// </summary>
         public void ShowEstimation(SiteCapacityEstimation estimation)
         {
+            Estimation = estimation;
             lstResults.Items.Clear();
             string[,] rows =
             {
