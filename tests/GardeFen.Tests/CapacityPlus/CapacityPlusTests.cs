@@ -115,6 +115,19 @@ namespace GardeFen.Tests.CapacityPlus
             cells.EndEdit();
         }
 
+        /// <summary>
+        /// A mouse click on a cell or header of the grid, as the platform delivers it.
+        /// </summary>
+        private static void Click(CapacityMaxDataGridView cells, int column, int row)
+        {
+            var cell = cells.GetCellDisplayRectangle(column, row, false);
+            var mouse = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            foreach (var method in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            {
+                typeof(DataGridView).GetMethod(method, Hidden).Invoke(cells, new object[] { mouse });
+            }
+        }
+
         private static string Row(CapacityMaxDataGridView cells, int row)
         {
             return string.Join(" ", Enumerable.Range(0, cells.ColumnCount).Select(c => Convert.ToString(cells.Rows[row].Cells[c].Value)));
@@ -319,17 +332,16 @@ namespace GardeFen.Tests.CapacityPlus
             Enter(cells, 2, 1, "10");
             Enter(cells, 3, 2, "20");
             Enter(cells, 3, 0, "");
-            var mouse = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
 
             // Site 2's header, then Delete: its column and page go.
-            Call(cells, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(1, -1, 5, 5, mouse));
+            Click(cells, 1, -1);
             Call(grid, "dtGrid_KeyDown", cells, new KeyEventArgs(Keys.Delete));
             Assert.Equal("Site 1,Site 3", Headers(cells));
             Assert.Equal("LCP System,Site 1,Site 3", string.Join(",", sites.TabPages.Cast<TabPage>().Select(p => p.Text)));
             Assert.Equal("0 20", Row(cells, 0));
 
             // Talk group 2's header, then Delete: its row goes and the totals follow.
-            Call(cells, "OnRowHeaderMouseClick", new DataGridViewCellMouseEventArgs(-1, 3, 5, 5, mouse));
+            Click(cells, -1, 3);
             Call(grid, "dtGrid_KeyDown", cells, new KeyEventArgs(Keys.Delete));
             Assert.Equal(5, cells.RowCount);
             Assert.Equal("0 0", Row(cells, 0));
