@@ -183,5 +183,34 @@ namespace GardeFen.Tests.CapacityMaxEP
                 Assert.Equal(0, site.Estimation.NumberOfDataRevertChannels);
             }
         }
+
+        [Fact]
+        public void MainWindowTakesTheSystemInputsFromCapacityMax()
+        {
+            var system = GardeFen.CapacityMax.Entities.SystemCapacitySettings.Instance;
+            double roam = system.PercentOfUsersThatRoam;
+            bool authentication = system.IsAuthenticationEnabled;
+            try
+            {
+                using (var form = new MainForm())
+                {
+                    var tab = form.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Single(t => t.Text == "Capacity Max EP");
+                    var pages = (TabControl)tab.Controls[0];
+                    var page = (SitesControl)pages.TabPages[1].Controls[0];
+                    Assert.Same(page.Sites, EP.Field<object>(pages.TabPages[0].Controls[0], "sitesControl"));
+                    system.PercentOfUsersThatRoam = 37;
+                    system.IsAuthenticationEnabled = !authentication;
+                    page.Calculate();
+                    var settings = EP.Field<SystemCapacitySettings>(page, "settings");
+                    Assert.Equal(37, settings.PercentOfUsersThatRoam);
+                    Assert.Equal(!authentication ? settings.WeightedSumAuth : settings.WeightedSumNoAuth, settings.InboundRegistrationLimitRPH);
+                }
+            }
+            finally
+            {
+                system.PercentOfUsersThatRoam = roam;
+                system.IsAuthenticationEnabled = authentication;
+            }
+        }
     }
 }

@@ -58,9 +58,9 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
         public SiteControl AddSite(string siteName)
         {
             SiteControl site = new SiteControl(profileUtil, siteName) { Dock = DockStyle.Fill };
-            site.SiteChanged += (sender, e) => Calculate();
-            Sites.Add(site);
             TabPage page = new TabPage(siteName);
+            site.SiteChanged += (sender, e) => { page.Text = site.SiteName; Calculate(); };
+            Sites.Add(site);
             page.Controls.Add(site);
             tabSites.TabPages.Add(page);
             tabSites.SelectedTab = page;
