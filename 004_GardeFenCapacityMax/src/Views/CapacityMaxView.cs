@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -36,9 +35,9 @@ namespace GardeFen.CapacityMax.Views
             sitesPage.Controls.AddRange(new Control[] { siteTabs, lblSystemResults, buttons });
             tabs.TabPages.Add(sitesPage);
 
-            VrcView = new VRCEstimationView();
-            VrcView.SetController(new VRCEstimationController(VrcView));
-            AddPage(new TabPage("VRC"), VrcView);
+            var vrcView = new VRCEstimationView();
+            vrcView.SetController(new VRCEstimationController(vrcView));
+            AddPage(new TabPage("VRC"), vrcView);
 
             // System changes are made on their own page: the sites catch up when shown.
             tabs.SelectedIndexChanged += (sender, e) => { if (tabs.SelectedTab == sitesPage) UpdateSites(); };
@@ -47,8 +46,6 @@ namespace GardeFen.CapacityMax.Views
         }
 
         public SystemConfiguration SystemConfiguration { get; private set; }
-
-        public VRCEstimationView VrcView { get; private set; }
 
         public List<SiteControl> Sites
         {

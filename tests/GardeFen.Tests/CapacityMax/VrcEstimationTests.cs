@@ -13,10 +13,10 @@ namespace GardeFen.Tests.CapacityMax
     /// </summary>
     public class VrcEstimationTests
     {
-        private static VRCEstimationView NewView()
+        private static VRCEstimationView NewView(out VRCEstimationController controller)
         {
             var view = new VRCEstimationView();
-            view.SetController(new VRCEstimationController(view));
+            view.SetController(controller = new VRCEstimationController(view));
             return view;
         }
 
@@ -24,9 +24,9 @@ namespace GardeFen.Tests.CapacityMax
         /// 5 sites of 4 repeaters: 35 channels. Group 70 % (half logged: 35 % of all calls),
         /// individual 30 % of which 40 % console (12 %) and 60 % radio to radio, half logged (9 %).
         /// </summary>
-        private static VRCEstimationView Estimate()
+        private static VRCEstimationView Estimate(out VRCEstimationController controller)
         {
-            VRCEstimationView view = NewView();
+            VRCEstimationView view = NewView(out controller);
             view.NumberOfSitesInTheCapacityMax = 5;
             view.NumberOfTrunkedRepeaterPerSite = 4;
             view.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls = 70;
@@ -53,7 +53,7 @@ namespace GardeFen.Tests.CapacityMax
         [Fact]
         public void Calculate_GivesTalkpathsGatewaysCallMixAndLicences()
         {
-            VRCEstimationView view = Estimate();
+            VRCEstimationView view = Estimate(out _);
 
             // 35 * 12 % + 35 / 2.65 * 35 % + 35 / 1.5 * 9 % = 4.2 + 4.62 + 2.1, rounded up once
             Assert.Equal(11, view.TotalNumberOfTalkpaths);
@@ -76,14 +76,14 @@ namespace GardeFen.Tests.CapacityMax
         [Fact]
         public void SaveThenLoad_ShowsTheSameInputsAndResults()
         {
-            VRCEstimationView saved = Estimate();
+            VRCEstimationView saved = Estimate(out _);
             string folder = Path.Combine(Path.GetTempPath(), "vrc-" + Guid.NewGuid());
             Directory.CreateDirectory(folder);
             try
             {
                 saved.SaveEstimation(Path.Combine(folder, "plan.vrc"));
 
-                VRCEstimationView loaded = NewView();
+                VRCEstimationView loaded = NewView(out _);
                 loaded.LoadEstimation(Path.Combine(folder, "plan.vrc"));
 
                 foreach (var property in typeof(GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Common.IView).GetProperties())
@@ -101,9 +101,9 @@ namespace GardeFen.Tests.CapacityMax
         [Fact]
         public void Print_FillsTheTemplateWithTheEstimate()
         {
-            VRCEstimationView view = Estimate();
+            Estimate(out VRCEstimationController controller);
 
-            string html = view.Controller.Print().ToString();
+            string html = controller.Print().ToString();
 
             Assert.Contains("\"TotalNumberOfVRCTalkpathsLicense\": 30.0", html);
             Assert.Contains("\"EstimationType\": 3", html);

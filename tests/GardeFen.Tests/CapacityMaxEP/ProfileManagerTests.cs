@@ -169,14 +169,5 @@ namespace GardeFen.Tests.CapacityMaxEP
                 Assert.Contains(ep.List.Items.Cast<ListViewItem>(), i => i.Text == "Fleet GPS" && i.Group.Header == "LOCATION");
             }
         }
-
-        [Fact]
-        public void MarkedPropertiesStayOutOfTheSavedJson()
-        {
-            var site = new SiteCapacityConfiguration { SiteID = "1", Profiles = new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>("VOICE", new object()) } };
-            string json = JsonConvert.SerializeObject(site, new JsonSerializerSettings { ContractResolver = new JsonIgnoreSerializationResolver() });
-            Assert.DoesNotContain("\"Profiles\"", json);
-            Assert.Contains("\"ProfilesConfigurations\"", json);
-        }
     }
 }

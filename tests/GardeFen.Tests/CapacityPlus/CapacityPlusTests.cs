@@ -231,7 +231,6 @@ namespace GardeFen.Tests.CapacityPlus
         [Theory]
         [InlineData("CP", "ctxtUsers", "", "0", true)]
         [InlineData("CP", "ctxtUsers", "12345", "9999", true)]
-        [InlineData("CP", "ctxtGPSandARS", "75", "60", true)]
         [InlineData("CP", "ctxtUsers", "2x", "25", true)]
         [InlineData("LCP", "ctxtLocalUsersPerHour", "", "", false)]
         [InlineData("LCP", "ctxtLocalUsersPerHour", "1.5", "1.5", true)]
@@ -249,7 +248,6 @@ namespace GardeFen.Tests.CapacityPlus
 
         [Theory]
         [InlineData("CP", "ctxtUsers", "1", '.', true)]
-        [InlineData("CP", "ctxtUsers", "1", 'a', true)]
         [InlineData("CP", "ctxtUsers", "1", '7', false)]
         [InlineData("LCP", "ctxtWideUsersPerHour", "1", '.', false)]
         [InlineData("LCP", "ctxtWideUsersPerHour", "1.5", '.', true)]

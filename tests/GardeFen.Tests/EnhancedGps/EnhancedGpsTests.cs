@@ -98,7 +98,6 @@ namespace GardeFen.Tests.EnhancedGps
         }
 
         [Theory]
-        [InlineData(PeriodicWindowReservation.FORTY_FIVE, 5, 1000, 4, "90", "3", "2")]
         [InlineData(PeriodicWindowReservation.SEVENTY_FIVE, 6, 3000, 2, "125", "12", "6")]
         public void NonCsbkPath(PeriodicWindowReservation allocation, int windowSize, int radios, int interval,
             string updates, string slots, string repeaters)

@@ -62,11 +62,6 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion
         }
 
         #region IView
-        public VRCEstimationController Controller
-        {
-            get { return _controller; }
-        }
-
         public void SetController(VRCEstimationController controller)
         {
             _controller = controller;

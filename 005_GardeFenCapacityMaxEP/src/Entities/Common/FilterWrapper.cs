@@ -1,12 +1,9 @@
-using System;
-
 namespace GardeFen.CapacityMaxEP.Entities.Common
 {
     /// <summary>
-    /// Filter handed to ICapacityMaxFilePersistence.GetFiles: the files listed are those it accepts.
+    /// Filter handed to ICapacityMaxFilePersistence.GetFiles; nothing reads a member of it.
     /// </summary>
     public class FilterWrapper<T>
     {
-        public Predicate<T> Accepts { get; set; }
     }
 }

@@ -53,7 +53,7 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 
         public SiteControl()
         {
-            CurrentSiteConfiguration = new SiteCapacityConfiguration { SiteID = Guid.NewGuid().ToString(), Inbounds = new List<Inbound>() };
+            CurrentSiteConfiguration = new SiteCapacityConfiguration { Inbounds = new List<Inbound>() };
             InitializeComponent();
             UpdateConfiguration();
             InitializeHandles();

@@ -25,6 +25,8 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
         private Button btnAddProfile;
         private Button btnRemoveProfile;
         private CalculatorListBox lstResults;
+        private CalculatorListBox lstTraffic;
+        private CalculatorListBox lstDataRevert;
         public ListView SiteProfiles;
 
         public event EventHandler SiteChanged;
@@ -149,29 +151,40 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
         }
 
         /// <summary>
-        /// Shows the site's estimate, one figure a row, then the calculator's warnings.
+        /// Shows the site's estimate: repeaters and blocking a row each, then the calculator's
+        /// warnings; the site's traffic with the applications' share (EstimationAdapter) and its
+        /// revert channels and GPS users (DataRevertAdapter).
         /// </summary>
-        public void ShowEstimation(SiteCapacityEstimation estimation)
+        public void ShowEstimation(SiteCapacityEstimation estimation, SystemicProfilesConfiguration applications)
         {
             Estimation = estimation;
             lstResults.Items.Clear();
+            lstTraffic.Items.Clear();
+            lstDataRevert.Items.Clear();
             string[,] rows =
             {
                 { "Trunked Repeaters", estimation.NumberOfTrunkedRepeater.ToString() },
                 { "Blocking (%)", estimation.BlockingRate.ToString("#0.00") },
                 { "Blocking with one more repeater (%)", estimation.BlockingRateWithOneMoreRepeater.ToString("#0.00") },
-                { "Blocking with one less repeater (%)", estimation.BlockingRateWithLessRepeater.ToString("#0.00") },
-                { "Call Rate (calls per hour)", estimation.TotalCallRatePerSite.ToString("#0.00") },
-                { "Local / Offsite Call Rate (calls per hour)", estimation.TotalLocalCallRatePerSite.ToString("#0.00") + " / " + estimation.TotalOffsiteCallRatePerSite.ToString("#0.00") },
-                { "Weighted Call Duration (seconds)", estimation.TotalAverageWeightedCallDurationPerSite.ToString("#0.00") },
-                { "Data Revert Channels / Repeaters", estimation.NumberOfDataRevertChannels.ToString("#0.00") + " / " + estimation.NumberOfDataRevertRepeaters },
-                { "Enhanced GPS Revert Channels / Repeaters", estimation.NumberOfEnhancedGPSRevertChannel.ToString("#0.00") + " / " + estimation.NumberOfEnhancedGPSRevertRepeates },
-                { "GPS Users", estimation.NumberOfGpsUsers.ToString() }
+                { "Blocking with one less repeater (%)", estimation.BlockingRateWithLessRepeater.ToString("#0.00") }
             };
             for (int i = 0; i < rows.GetLength(0); i++)
                 lstResults.AddItem(i, rows[i, 0], rows[i, 1]);
             foreach (Warnings warning in estimation.Warnings)
                 lstResults.AddItem(lstResults.Items.Count, "Warning", warning.Message);
+            // The offsite rate is the other RF sites' calls plus the applications' share.
+            lstTraffic.AddItem(0, "Site Traffic (calls per hour)",
+                "Weighted Call Duration: " + estimation.TotalAverageWeightedCallDurationPerSite.ToString("#0.00") + " s",
+                "Call Rate: " + estimation.TotalCallRatePerSite.ToString("#0.00"),
+                "Local Call Rate: " + estimation.TotalLocalCallRatePerSite.ToString("#0.00"),
+                "From Other RF Sites: " + (estimation.TotalOffsiteCallRatePerSite - applications.TotalAppsAverageInputPerRFSiteOutgoingCallRate).ToString("#0.00"),
+                "From Applications: " + applications.TotalAppsAverageInputPerRFSiteOutgoingCallRate.ToString("#0.00"),
+                "Applications Call Rate: " + applications.TotalAppsInternalCallRate.ToString("#0.00"),
+                "Applications Target RF Sites per PTT: " + applications.TotalAppsOfTargetRFSitesPerPTT.ToString("#0.00"));
+            lstDataRevert.AddItem(0, "Revert Channels",
+                "Data Revert: " + estimation.NumberOfDataRevertChannels.ToString("#0.00") + " (" + estimation.NumberOfDataRevertRepeaters + " repeaters)",
+                "Enhanced GPS Revert: " + estimation.NumberOfEnhancedGPSRevertChannel.ToString("#0.00") + " (" + estimation.NumberOfEnhancedGPSRevertRepeates + " repeaters)",
+                "GPS Users: " + estimation.NumberOfGpsUsers);
         }
 
         private void InitializeComponent()
@@ -195,6 +208,13 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
             SiteProfiles.Columns.Add("Profile", 260);
             SiteProfiles.Columns.Add("Users", 70);
             lstResults = new CalculatorListBox(new Font("Arial", 9F, FontStyle.Bold), new Font("Arial", 9F), new Size(0, 34), StringAlignment.Near, StringAlignment.Center) { Dock = DockStyle.Fill };
+            // These adapters shift their lines about a centred title: one row each, sized to their last line.
+            lstTraffic = new CalculatorListBox(new Font("Arial", 9F, FontStyle.Bold), new Font("Arial", 9F), new Size(0, 118), StringAlignment.Center, StringAlignment.Center) { Dock = DockStyle.Bottom, Height = 128 };
+            lstDataRevert = new CalculatorListBox(new Font("Arial", 9F, FontStyle.Bold), new Font("Arial", 9F), new Size(0, 62), StringAlignment.Center, StringAlignment.Center) { Dock = DockStyle.Bottom, Height = 72 };
+            Panel results = new Panel { Dock = DockStyle.Fill };
+            results.Controls.Add(lstResults);
+            results.Controls.Add(lstDataRevert);
+            results.Controls.Add(lstTraffic);
             FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true };
             buttons.Controls.Add(nudUsers);
             buttons.Controls.Add(btnAddProfile);
@@ -209,8 +229,8 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
             tableLayoutPanel1.SetColumnSpan(buttons, 2);
             tableLayoutPanel1.Controls.Add(SiteProfiles, 0, 2);
             tableLayoutPanel1.SetColumnSpan(SiteProfiles, 2);
-            tableLayoutPanel1.Controls.Add(lstResults, 2, 2);
-            tableLayoutPanel1.SetColumnSpan(lstResults, 2);
+            tableLayoutPanel1.Controls.Add(results, 2, 2);
+            tableLayoutPanel1.SetColumnSpan(results, 2);
             Controls.Add(tableLayoutPanel1);
             Size = new Size(900, 420);
         }

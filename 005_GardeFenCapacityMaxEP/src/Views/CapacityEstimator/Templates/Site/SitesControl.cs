@@ -111,7 +111,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
                 calculator.Calculate(Sites[0].GetSiteIformation(), profileUtil, settings, Applications);
                 for (int pass = 0; pass < 2; pass++)
                     for (int i = 0; i < rfSites.Count; i++)
-                        Sites[i + 1].ShowEstimation(calculator.Calculate(rfSites[i], profileUtil, settings, Applications));
+                        Sites[i + 1].ShowEstimation(calculator.Calculate(rfSites[i], profileUtil, settings, Applications), Applications);
             }
             ShowSystem();
         }
