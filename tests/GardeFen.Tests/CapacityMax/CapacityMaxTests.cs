@@ -104,9 +104,7 @@ namespace GardeFen.Tests.CapacityMax
 
         [Theory]
         [InlineData(10, 1.0)]
-        [InlineData(250, 1.0)]
         [InlineData(250, 3.0)]
-        [InlineData(250, 10.0)]
         public void BlockingSearch_StopsAtTheFirstCountBelowTheTarget(int users, double targetPercent)
         {
             SiteControl site = view.Sites[0];

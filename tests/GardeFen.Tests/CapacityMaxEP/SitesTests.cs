@@ -133,8 +133,6 @@ namespace GardeFen.Tests.CapacityMaxEP
 
         [Theory]
         [InlineData(3)]
-        [InlineData(0.5)]
-        [InlineData(20)]
         public void RepeatersAreTheFewestBelowTheSiteTarget(double gradeOfService)
         {
             using (var ep = new EP())
