@@ -240,8 +240,18 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 			btnPrint.Click += BtnPrint_Click;
 			btnHelp.Click += BtnHelp_Click;
 			// Mono's combo cells cannot parse their display text back to a key: the edit is dropped,
-			// the picked key having been set by ComboBox_SelectedIndexChanged.
-			dgvConventionalLoading.DataError += (sender, e) => dgvConventionalLoading.CancelEdit();
+			// the picked key having been set by ComboBox_SelectedIndexChanged. A user count that is
+			// not a number is committed as its text instead, for ValidateNumberOfUsers to make it 0.
+			dgvConventionalLoading.DataError += (sender, e) =>
+			{
+				if (e.ColumnIndex == NumberOfUsersColumn.Index)
+				{
+					dgvConventionalLoading.CurrentCell.Value = dgvConventionalLoading.EditingControl.Text;
+					dgvConventionalLoading.EndEdit();
+				}
+				else
+					dgvConventionalLoading.CancelEdit();
+			};
 		}
 
 		/// <summary>

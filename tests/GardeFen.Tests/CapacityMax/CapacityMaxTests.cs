@@ -97,6 +97,9 @@ namespace GardeFen.Tests.CapacityMax
             Assert.Equal(3, configuration.NumberOfConsoleOperatorsOnSystem);
             Assert.Contains(configuration.Inbounds, i => i.ProfileUser == Profile.OutboundConsoleTraffic);
 
+            sites[1].SiteCopies = 50; // 51 sites read the 50-site figure
+            Assert.Equal(4.5, sites[0].CurrentSiteConfiguration.AverageNumberOfSitesPerCall, 2);
+
             view.RemoveSite(sites[1]);
             Assert.Equal(100, settings.TotalNumberOfUsersInTheSystem);
             Assert.Equal(1, settings.TotalNumberOfSites);
@@ -201,8 +204,6 @@ namespace GardeFen.Tests.CapacityMax
         {
             SiteControl site = TwoSites()[0];
             site.SiteCopies = 2;
-            Assert.Equal(1.91, site.CurrentSiteConfiguration.AverageNumberOfSitesPerCall, 2);
-
             view.SystemConfiguration.IsAverageNumberOfSitesEnabled = false;
             view.SystemConfiguration.AdjustedAverageNumberOfSitesPerTalkgroupCall = 1.5;
             view.UpdateSites();

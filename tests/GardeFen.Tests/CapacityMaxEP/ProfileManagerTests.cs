@@ -35,6 +35,8 @@ namespace GardeFen.Tests.CapacityMaxEP
                 Assert.Equal("10.00", EP.Field<Label>(ep.Editor, "lblCallDuration").Text);
                 Assert.False(EP.Field<TextBox>(ep.Editor, "tbCallRate").Enabled);
                 Assert.False(EP.Field<Button>(ep.Editor, "btnSave").Visible);
+                ep.Select(ProfileUtil.RAW_DATA_PROFILE_RESERVED_NAME_01);
+                Assert.Equal("1.50", EP.Field<Label>(ep.Editor, "lblCallDuration").Text); // 180 bytes, one flat data message
             }
         }
 

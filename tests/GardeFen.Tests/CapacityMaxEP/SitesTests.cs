@@ -65,7 +65,18 @@ namespace GardeFen.Tests.CapacityMaxEP
                 Assert.Equal(35714, ep.Settings.CorrespondingVoiceCallLimitCPH, 0);
 
                 page.Sites[2].SiteCopies = 3;
+                Assert.Equal(7, ep.Settings.TotalNumberOfSites);
                 Assert.Equal(900, ep.Settings.TotalNumberOfUsersInTheSystem);
+
+                // Two copies more estimate as two more identical sites do.
+                var withCopies = page.Sites[2].Estimation;
+                page.Sites[2].SiteCopies = 1;
+                AddSite(page, ep, "Site 4", P.VOICE_PROFILE_RESERVED_NAME_01, 150);
+                AddSite(page, ep, "Site 5", P.VOICE_PROFILE_RESERVED_NAME_01, 150);
+                var identical = page.Sites[2].Estimation;
+                Assert.Equal(identical.TotalCallRatePerSite, withCopies.TotalCallRatePerSite);
+                Assert.Equal(identical.TotalOffsiteCallRatePerSite, withCopies.TotalOffsiteCallRatePerSite);
+                Assert.Equal(identical.BlockingRate, withCopies.BlockingRate);
             }
         }
 

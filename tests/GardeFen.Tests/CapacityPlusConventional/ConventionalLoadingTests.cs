@@ -135,6 +135,7 @@ namespace GardeFen.Tests.CapacityPlusConventional
         [InlineData("3001", 3000, 600, 300)]
         public void UserCountIsCheckedBeforeCalculating(string typed, int users, int slots, int repeaters)
         {
+            TypeUsers(0, "1234");
             TypeUsers(0, typed);
             Assert.Equal(users, Convert.ToInt32(Row(0)[2]));
             Assert.Equal(new[] { 5, slots, repeaters }, Results(0));

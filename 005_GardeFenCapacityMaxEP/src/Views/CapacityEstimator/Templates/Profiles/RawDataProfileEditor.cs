@@ -168,12 +168,12 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
         }
 
         /// <summary>
-        /// A message holds the channel 1.5 s for each 140 bytes begun, as a text message does in
-        /// TextProfileEditor: 140 bytes give 1.5 s, 180 give 3 s.
+        /// A message holds the channel a flat 1.5 s, whatever its payload, as Capacity Max's
+        /// SiteCapacityCalculator gives every data message (DataMessageCallDurationInSeconds).
         /// </summary>
         private double TotalCallDuration()
         {
-            return Math.Ceiling(PayloadSizeBytes / 140.0) * 1.5;
+            return 1.5;
         }
 
         public void Calculate()

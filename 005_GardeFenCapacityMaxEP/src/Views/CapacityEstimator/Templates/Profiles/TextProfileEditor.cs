@@ -152,12 +152,12 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
         }
 
         /// <summary>
-        /// A message holds the channel 1.5 s for each 140 characters begun, the text message figure
-        /// of Capacity Max's profiles: 140 characters give 1.5 s, 141 give 3 s.
+        /// A message holds the channel a flat 1.5 s, whatever its length, as Capacity Max's
+        /// SiteCapacityCalculator gives every text message (DataMessageCallDurationInSeconds).
         /// </summary>
         private double TotalCallDuration()
         {
-            return Math.Ceiling(Utils.StringToDouble(AverageNumberOfTextMessageCharacters) / 140) * 1.5;
+            return 1.5;
         }
 
         public void Calculate()

@@ -148,8 +148,9 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
         }
 
         /// <summary>
-        /// A call holds the channel for each transmission, then once for the hang time: two 4 s
-        /// transmissions with 2 s hang time give 10 s.
+        /// A call holds the channel for each transmission, then once for the hang time: ProfileUtil's
+        /// default voice profiles (two 4 s transmissions with 2 s hang time, four with 4 s) give
+        /// exactly Capacity Max's 10 s and 20 s voice call durations.
         /// </summary>
         private double TotalCallDuration()
         {

@@ -92,7 +92,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Site
                 CopySystemInputs(settings);
             settings.NumberOfTargetLevelGradeOfService = (double)nudGradeOfService.Value;
             List<SiteCapacityConfiguration> rfSites = Sites.Skip(1).Select(s => s.GetSiteIformation()).ToList();
-            settings.TotalNumberOfSites = rfSites.Count + 1;
+            settings.TotalNumberOfSites = rfSites.Sum(s => s.NumberOfSiteCopies) + 1;
             settings.SiteCopies.Clear();
             settings.ProfileOutGoingCallRate.Clear();
             settings.ProfileInternalCallRate.Clear();
