@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using GardeFen.CapacityMax.Properties;
 
 namespace GardeFen.CapacityMax.Entities
 {

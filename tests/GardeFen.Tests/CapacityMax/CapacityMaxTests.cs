@@ -43,7 +43,7 @@ namespace GardeFen.Tests.CapacityMax
         }
 
         [Fact]
-        public void SystemConfiguration_ShowsItsFiguresAfterTheDebounce()
+        public void SystemConfigurationShowsItsFiguresAfterTheDebounce()
         {
             TwoSites();
             SystemConfiguration system = view.SystemConfiguration;
@@ -63,7 +63,7 @@ namespace GardeFen.Tests.CapacityMax
         }
 
         [Fact]
-        public void SiteEstimates_FollowTheirUsers()
+        public void SiteEstimatesFollowTheirUsers()
         {
             SiteControl[] sites = TwoSites();
 
@@ -83,7 +83,7 @@ namespace GardeFen.Tests.CapacityMax
         }
 
         [Fact]
-        public void Sites_FeedTheSystem_AndTheSystemFeedsTheSites()
+        public void SitesFeedTheSystemAndTheSystemFeedsTheSites()
         {
             SiteControl[] sites = TwoSites();
             view.SystemConfiguration.NumberOfConsoleOperatorsOnSystem = 3;
@@ -108,7 +108,7 @@ namespace GardeFen.Tests.CapacityMax
         [Theory]
         [InlineData(10, 1.0)]
         [InlineData(250, 3.0)]
-        public void BlockingSearch_StopsAtTheFirstCountBelowTheTarget(int users, double targetPercent)
+        public void BlockingSearchStopsAtTheFirstCountBelowTheTarget(int users, double targetPercent)
         {
             SiteControl site = view.Sites[0];
             site.MaximumNumberOfSimultaneouslyActiveUsersAtSite = users;
@@ -123,7 +123,7 @@ namespace GardeFen.Tests.CapacityMax
         }
 
         [Fact]
-        public void HeavySite_WarnsOfCallRequestsRepeatersAndRegistrations()
+        public void HeavySiteWarnsOfCallRequestsRepeatersAndRegistrations()
         {
             SiteControl site = view.Sites[0];
             site.MaximumNumberOfSimultaneouslyActiveUsersAtSite = 10000;
@@ -139,7 +139,7 @@ namespace GardeFen.Tests.CapacityMax
         }
 
         [Fact]
-        public void ManySites_WarnOfOutboundAnnouncements()
+        public void ManySitesWarnOfOutboundAnnouncements()
         {
             SiteControl[] sites = TwoSites();
             sites[1].SiteCopies = 9; // 10 sites: 3.77 sites per talkgroup call
@@ -152,7 +152,7 @@ namespace GardeFen.Tests.CapacityMax
         [Theory]
         [InlineData(GpsChannelType.DATA_REVERT, 2000, 50, Warnings.WARNING_EXCEEDED_MAX_REVERT_REPEATER_LIMIT)] // 2000 / 20 channels
         [InlineData(GpsChannelType.ENHANCED_DATA_REVERT, 6000, 7, Warnings.WARNING_EXCEEDED_MAX_ENHANCED_DATA_REVERT_REPEATER_LIMIT)] // 6000 / 450 channels
-        public void RevertRepeaters_AboveSix_AreWarned(GpsChannelType channel, int radios, int repeaters, string message)
+        public void RevertRepeatersAboveSixAreWarned(GpsChannelType channel, int radios, int repeaters, string message)
         {
             SiteControl site = view.Sites[0];
             site.MaximumNumberOfSimultaneouslyActiveUsersAtSite = radios;
@@ -165,7 +165,7 @@ namespace GardeFen.Tests.CapacityMax
         }
 
         [Fact]
-        public void GpsUsersAboveActiveUsers_IsTheOnlyWarning()
+        public void GpsUsersAboveActiveUsersIsTheOnlyWarning()
         {
             SiteControl site = view.Sites[0];
             site.MaximumNumberOfSimultaneouslyActiveUsersAtSite = 10000;
@@ -175,7 +175,7 @@ namespace GardeFen.Tests.CapacityMax
         }
 
         [Fact]
-        public void ScanningShares_LockAt100_FollowAndWarnUnlessTheySumTo100()
+        public void ScanningSharesLockAt100FollowAndWarnUnlessTheySumTo100()
         {
             SystemConfiguration system = view.SystemConfiguration;
             SiteControl site = view.Sites[0];
@@ -200,7 +200,7 @@ namespace GardeFen.Tests.CapacityMax
         }
 
         [Fact]
-        public void SitesPerCall_DefaultFromTheTable_OrCustom()
+        public void SitesPerCallCustomValueOverridesTheTable()
         {
             SiteControl site = TwoSites()[0];
             site.SiteCopies = 2;

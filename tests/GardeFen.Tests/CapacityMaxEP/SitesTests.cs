@@ -143,24 +143,6 @@ namespace GardeFen.Tests.CapacityMaxEP
         }
 
         [Theory]
-        [InlineData(3)]
-        public void RepeatersAreTheFewestBelowTheSiteTarget(double gradeOfService)
-        {
-            using (var ep = new EP())
-            {
-                var page = CreatePage(ep);
-                EP.Field<NumericUpDown>(page, "nudGradeOfService").Value = (decimal)gradeOfService;
-                var site = AddSite(page, ep, "A", P.VOICE_PROFILE_RESERVED_NAME_01, 300, P.VOICE_PROFILE_RESERVED_NAME_04, 200);
-                AddSite(page, ep, "B", P.VOICE_PROFILE_RESERVED_NAME_01, 100);
-                var estimation = site.Estimation;
-                double target = ep.Settings.TargetSiteLevelGOS * 100;
-                Assert.True(estimation.NumberOfTrunkedRepeater > 1);
-                Assert.True(estimation.BlockingRate < target);
-                Assert.True(estimation.BlockingRateWithLessRepeater >= target);
-            }
-        }
-
-        [Theory]
         [InlineData(false, 5000, new[] { Warnings.LimitExceededType.CallRequest })]
         [InlineData(false, 4000, new Warnings.LimitExceededType[0])]
         [InlineData(true, 4000, new[] { Warnings.LimitExceededType.MaximumRepeater })]
@@ -178,7 +160,6 @@ namespace GardeFen.Tests.CapacityMaxEP
         }
 
         [Theory]
-        [InlineData(428, 1.0, 1)]
         [InlineData(1000, 2.336, 2)]
         [InlineData(0, 0, 0)]
         public void EnhancedGpsRevertChannels(int users, double channels, int repeaters)

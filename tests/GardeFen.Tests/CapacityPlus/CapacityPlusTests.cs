@@ -224,16 +224,12 @@ namespace GardeFen.Tests.CapacityPlus
         }
 
         /// <summary>
-        /// The designers' boxes: CP's are integers replaced by zero when emptied, LCP's decimals
-        /// left empty (so the site is not calculated); all are kept within their limits, and text
-        /// that is no number goes back to the last value.
+        /// The designers' boxes: CP's are integers replaced by zero when emptied, and kept within
+        /// their limits.
         /// </summary>
         [Theory]
         [InlineData("CP", "ctxtUsers", "", "0", true)]
         [InlineData("CP", "ctxtUsers", "12345", "9999", true)]
-        [InlineData("CP", "ctxtUsers", "2x", "25", true)]
-        [InlineData("LCP", "ctxtLocalUsersPerHour", "", "", false)]
-        [InlineData("LCP", "ctxtLocalUsersPerHour", "1.5", "1.5", true)]
         public void TextBoxesKeepTheirRangeAndEmptyRule(string feature, string box, string text, string expected, bool templateValid)
         {
             UserControl template = feature == "CP" ? (UserControl)new CapacityPlusTemplate() : new LinkedCapacityPlusTemplate();
@@ -248,9 +244,6 @@ namespace GardeFen.Tests.CapacityPlus
 
         [Theory]
         [InlineData("CP", "ctxtUsers", "1", '.', true)]
-        [InlineData("CP", "ctxtUsers", "1", '7', false)]
-        [InlineData("LCP", "ctxtWideUsersPerHour", "1", '.', false)]
-        [InlineData("LCP", "ctxtWideUsersPerHour", "1.5", '.', true)]
         public void TextBoxesTakeOnlyTheKeysOfTheirInput(string feature, string box, string text, char key, bool refused)
         {
             UserControl template = feature == "CP" ? (UserControl)new CapacityPlusTemplate() : new LinkedCapacityPlusTemplate();

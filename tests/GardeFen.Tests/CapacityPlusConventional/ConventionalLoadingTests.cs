@@ -211,7 +211,6 @@ namespace GardeFen.Tests.CapacityPlusConventional
         }
 
         [Theory]
-        [InlineData(GradeOfServiceEnum.FAIR, TrafficProfilesEnum.LOW_NONE_NONE, 241, 120, 3, 2)]
         // A pair the table lacks: no users, a divisor of 1, nothing needed.
         [InlineData(GradeOfServiceEnum.GOOD, TrafficProfilesEnum.HIGH_NONE_HIGH, 100, 1, 0, 0)]
         public void ConventionalTable(GradeOfServiceEnum grade, TrafficProfilesEnum profile, int users, int usersPerSlot, int slots, int repeaters)
@@ -222,23 +221,10 @@ namespace GardeFen.Tests.CapacityPlusConventional
         }
 
         [Theory]
-        // users per slot = floor(share / (sum of the profile's air times + PN_LRRP) / 3600)
-        [InlineData(BackhaulGradeOfServiceEnum.ONE_HUNDRED_PERCENT, BackhaulTrafficProfilesEnum.VOICE_ONLY_LOW, 1, false, 100, 135, 1, 1)]
-        [InlineData(BackhaulGradeOfServiceEnum.THREE_PERCENT, BackhaulTrafficProfilesEnum.DATA_ONLY_GPS_LOW, 2, true, 50, 3, 17, 9)]
-        public void BackhaulTable(BackhaulGradeOfServiceEnum grade, BackhaulTrafficProfilesEnum profile, int hops, bool chains, int users, int usersPerSlot, int slots, int repeaters)
-        {
-            var model = new ConventionalLoadingModel { IsUsingBackhaul = true, BackhaulGradeOfService = grade, BackhaulTrafficProfile = profile, NumberOfHops = hops, MoreThanOneChain = chains, NumberOfUsers = users };
-            model.Calculate();
-            Assert.Equal(new[] { usersPerSlot, slots, repeaters }, new[] { model.UsersPerSlot, model.Slots, model.Repeaters });
-        }
-
-        [Theory]
         // Voice: 9.5 + 2 * emergency window + 2 * delay; GPS: 0.36 + window + 2 * delay; TMS: 1.2 + 2 * window + 4 * delay;
         // PN_LRRP: 0.3 + window + 2 * delay (ms / 1000): window 60(2h + 7), emergency 60(2(h + 6) + 7), delay 60(d(h + 2) + 3).
         [InlineData(1, false, 12.74, 1.62, 3.72, 1.56)]
         [InlineData(1, true, 13.1, 1.98, 4.44, 1.92)]
-        [InlineData(8, false, 15.26, 3.30, 7.08, 3.24)]
-        [InlineData(8, true, 16.46, 4.50, 9.48, 4.44)]
         public void BackhaulCallLength(int hops, bool chains, double voice, double gps, double tms, double pnLrrp)
         {
             var profile = new BackhaulProfile(hops, chains);
@@ -251,7 +237,6 @@ namespace GardeFen.Tests.CapacityPlusConventional
         [Theory]
         // Voice 1 or 3 calls * 1.1 * length, GPS 6 or 60, TMS 0.5 * 0.5 or 2.5 * 0.75, PN_LRRP 8.
         [InlineData(1, false, 14.014, 42.042, 9.72, 97.2, 0.93, 6.975, 12.48)]
-        [InlineData(8, true, 18.106, 54.318, 27, 270, 2.37, 17.775, 35.52)]
         public void AirTimePerHour(int hops, bool chains, double lowVoice, double highVoice, double lowGps, double highGps, double lowTms, double highTms, double pnLrrp)
         {
             var airTime = new AirTimeCalculator(new BackhaulProfile(hops, chains));

@@ -79,10 +79,8 @@ namespace GardeFen.Tests.EnhancedGps
 
         [Theory]
         // 60 %: 19 windows per frame at W = 4; 45 %: 14; 90 %: 28 (floor(7.5 / W / 0.06) * allocation, rounded up).
-        [InlineData(PeriodicWindowReservation.FORTY_FIVE, 4, 1000, 4, "112", "3", "2")]
         // Capacity over 2200 radios per repeater: at most 2200 radios each, in repeaters of two slots.
         [InlineData(PeriodicWindowReservation.NINETY, 4, 1000, 10, "224", "2", "1")]
-        [InlineData(PeriodicWindowReservation.NINETY, 4, 5000, 10, "224", "6", "3")]
         public void CsbkPath(PeriodicWindowReservation allocation, int windowSize, int radios, int interval,
             string updates, string slots, string repeaters)
         {

@@ -18,10 +18,10 @@ namespace GardeFen.Tests.IPSiteConnect
     /// </summary>
     public class IpSiteConnectTests : IDisposable
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        readonly FrIpSiteConnectCalculator calc;
-        readonly BandwidthCalculatorDrawingControl drawing;
-        readonly List<string> messages = new List<string>();
+        private const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+        private readonly FrIpSiteConnectCalculator calc;
+        private readonly BandwidthCalculatorDrawingControl drawing;
+        private readonly List<string> messages = new List<string>();
 
         public IpSiteConnectTests()
         {
@@ -36,34 +36,34 @@ namespace GardeFen.Tests.IPSiteConnect
             calc.Dispose();
         }
 
-        static T Field<T>(object o, string name)
+        private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, Any).GetValue(o);
         }
 
-        void Call(string method, params object[] args)
+        private void Call(string method, params object[] args)
         {
             drawing.GetType().GetMethod(method, Any).Invoke(drawing, args);
         }
 
-        void Click(string button)
+        private void Click(string button)
         {
             Field<CalculatorButton>(calc, button).PerformClick();
         }
 
-        void Select(UserControl control)
+        private void Select(UserControl control)
         {
             Call("ControlMouseDown", control, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
             Call("ControlMouseUp", control, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         }
 
-        void PressDelete(UserControl control)
+        private void PressDelete(UserControl control)
         {
             Call("ControlKeyUp", control, new KeyEventArgs(Keys.Delete));
         }
 
         /// <summary>Runs answer on the next shown form of type T (dialog or message box).</summary>
-        void When<T>(Action<T> answer, string typeName = null) where T : Form
+        private void When<T>(Action<T> answer, string typeName = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -77,7 +77,7 @@ namespace GardeFen.Tests.IPSiteConnect
         }
 
         /// <summary>Answers the next message box and records its text.</summary>
-        void Answer(DialogResult result)
+        private void Answer(DialogResult result)
         {
             When<Form>(f =>
             {
@@ -86,14 +86,14 @@ namespace GardeFen.Tests.IPSiteConnect
             }, "MessageBoxForm");
         }
 
-        List<Repeater> Repeaters { get { return drawing.RepeaterControls.Select(r => r.Model).OrderBy(r => r.Name).ToList(); } }
+        private List<Repeater> Repeaters { get { return drawing.RepeaterControls.Select(r => r.Model).OrderBy(r => r.Name).ToList(); } }
 
-        RepeaterControl RepeaterNamed(string name) { return drawing.RepeaterControls.Single(r => r.Model.Name == name); }
+        private RepeaterControl RepeaterNamed(string name) { return drawing.RepeaterControls.Single(r => r.Model.Name == name); }
 
-        RouterControl RouterNamed(string name) { return drawing.RouterControls.Single(r => r.Model.Name == name); }
+        private RouterControl RouterNamed(string name) { return drawing.RouterControls.Single(r => r.Model.Name == name); }
 
         [Fact]
-        public void Opens_from_main_window_with_starting_network_and_its_bandwidth()
+        public void OpensFromMainWindowWithStartingNetworkAndItsBandwidth()
         {
             using (var main = new MainForm())
             {
@@ -116,7 +116,7 @@ namespace GardeFen.Tests.IPSiteConnect
         [Theory]
         [InlineData("Edge", "Edge")]
         [InlineData("", "Router 3")]
-        public void Add_router_saves_its_name_and_cancel_gives_the_number_back(string typed, string expected)
+        public void AddRouterSavesItsNameAndCancelGivesTheNumberBack(string typed, string expected)
         {
             When<EditRouter>(d => { Field<TextBox>(d, "txtName").Text = typed; Field<Button>(d, "btnSave").PerformClick(); });
             Click("btnAddRouter");
@@ -130,7 +130,7 @@ namespace GardeFen.Tests.IPSiteConnect
         }
 
         [Fact]
-        public void Add_repeater_clones_or_attaches_and_stops_at_15_per_router()
+        public void AddRepeaterClonesOrAttachesAndStopsAt15PerRouter()
         {
             Select(RepeaterNamed("Repeater 2"));
             Click("btnAddRepeater");
@@ -152,7 +152,7 @@ namespace GardeFen.Tests.IPSiteConnect
         }
 
         [Fact]
-        public void Add_rdac_on_a_repeater_and_its_clone_are_linked_both_ways()
+        public void AddRdacOnARepeaterAndItsCloneAreLinkedBothWays()
         {
             var repeater2 = RepeaterNamed("Repeater 2");
             Select(repeater2);
@@ -187,7 +187,7 @@ namespace GardeFen.Tests.IPSiteConnect
         }
 
         [Fact]
-        public void Add_wide_area_channel_and_edit_the_legend_never_deleting_the_last()
+        public void AddWideAreaChannelAndEditTheLegendNeverDeletingTheLast()
         {
             When<EditWideAreaChannel>(d =>
             {
@@ -234,7 +234,7 @@ namespace GardeFen.Tests.IPSiteConnect
         }
 
         [Fact]
-        public void Secure_vpn_buttons_swap_and_recalculate()
+        public void SecureVpnButtonsSwapAndRecalculate()
         {
             var wan = Field<WideAreaNetworkControl>(drawing, "wanControl").Model;
             Click("btnNoSecureVPN");
@@ -254,7 +254,7 @@ namespace GardeFen.Tests.IPSiteConnect
         [Theory]
         [InlineData(false, 33, 24, 27, 6, 12, 21, 12, 61, 45, 39)]
         [InlineData(true, 41, 32, 33, 5, 10, 28, 10, 69, 51, 43)]
-        public void Bandwidth_of_a_built_network(bool vpn, int r1Wan, int r1Lan, int r2Wan, int r2Lan, int r3Wan, int r3Lan,
+        public void BandwidthOfABuiltNetwork(bool vpn, int r1Wan, int r1Lan, int r2Wan, int r2Lan, int r3Wan, int r3Lan,
             int rdacWan, int rdacLan, int router1Wan, int router2Wan)
         {
             Select(RouterNamed("Router 1"));
@@ -278,7 +278,7 @@ namespace GardeFen.Tests.IPSiteConnect
         }
 
         [Fact]
-        public void Double_click_edits_and_delete_rules()
+        public void DoubleClickEditsAndDeleteRules()
         {
             // A new repeater on Router 1 is made master through its dialog: master cannot be deleted.
             Select(RouterNamed("Router 1"));
@@ -330,7 +330,7 @@ namespace GardeFen.Tests.IPSiteConnect
         }
 
         [Fact]
-        public void Right_click_before_any_selection_does_not_throw()
+        public void RightClickBeforeAnySelectionDoesNotThrow()
         {
             var router = RouterNamed("Router 1");
             Call("ControlMouseDown", router, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
@@ -345,7 +345,7 @@ namespace GardeFen.Tests.IPSiteConnect
         [Theory]
         [InlineData(0, 2)]
         [InlineData(14, 4)]
-        public void Report_page_count(int added, int pages)
+        public void ReportPageCount(int added, int pages)
         {
             foreach (var router in drawing.RouterControls)
             {

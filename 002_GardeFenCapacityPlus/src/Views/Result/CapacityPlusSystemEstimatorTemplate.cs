@@ -125,7 +125,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             set
             {
                 // Every result setter goes through CheckCapacity, which colours the cell and also
-                // shows or hides the shared error label.
+                // shows the shared error label for a "CE" cell.
                 lblTotal1.Text = CheckCapacity(lblTotal1, Convert.ToString(value));
             }
         }

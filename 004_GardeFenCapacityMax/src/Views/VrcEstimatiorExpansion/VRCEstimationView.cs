@@ -258,7 +258,7 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion
         }
         #endregion
 
-        #region Component Designer generated code
+        #region LAYOUT
         private void InitializeComponent()
         {
             nudNumberOfSitesInTheCapacityMax = CreateNumeric(1, 250, 1, 0);

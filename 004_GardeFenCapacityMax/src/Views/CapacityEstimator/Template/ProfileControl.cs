@@ -5,6 +5,7 @@ using GardeFen.CapacityMax.Utilities;
 using System.Drawing;
 using System.Collections.Generic;
 using GardeFen.CapacityMax.Views.CapacityEstimator.Template.ProfileApplications;
+using GardeFen.CapacityMax.ViewModels.CapacityEstimator.Template.ProfileApplications;
 
 namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 {

@@ -261,7 +261,7 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
         }
         #endregion
 
-        #region Component Designer generated code
+        #region LAYOUT
         private void InitializeHandles()
         {
             this.txtSiteName.TextChanged += Input_Changed;
