@@ -82,6 +82,8 @@ namespace GardeFen
         {
             // Add Wide Area Channel
             bandwidthCalculatorDrawing.AddWideAreaChannel();
+            // Calculate Bandwidth required
+            bandwidthCalculatorDrawing.CalculateSystemBandwidth();
         }
 
         /// <summary>
