@@ -287,6 +287,7 @@ namespace GardeFen.CapacityPlus.Controllers
 
         public void Dispose()
         {
+           calculationTimer.Dispose();
            CapacityPlusController.Models.Clear();
         }
 
