@@ -57,7 +57,7 @@ namespace GardeFen.CapacityPlus.Model
         /// </summary>
         public bool CapacityWithDataRevertExceededLCP { get { return NumberOfTrunkedRepeatersWithRevert == 0 || NumberOfRevertRepeaters > MaximumRevertRepeatersLCP || NumberOfTrunkedRepeatersWithRevert + NumberOfRevertRepeaters > MaximumRepeatersLCP; } }
         public bool CapacityWithScheduledGpsExceeded { get { return NumberOfTrunkedRepeatersWithRevert == 0 || NumberOfRevertRepeatersWithScheduledGps > MaximumRevertRepeaters; } }
-        public bool CapacityWithScheduledGpsExceededLCP { get { return NumberOfTrunkedRepeatersWithRevert == 0 || NumberOfRevertRepeatersWithScheduledGps > MaximumRevertRepeatersLCP || NumberOfTrunkedRepeatersWithRevert + NumberOfRevertRepeaters > MaximumRepeatersLCP; } }
+        public bool CapacityWithScheduledGpsExceededLCP { get { return NumberOfTrunkedRepeatersWithRevert == 0 || NumberOfRevertRepeatersWithScheduledGps > MaximumRevertRepeatersLCP || NumberOfTrunkedRepeatersWithRevert + NumberOfRevertRepeatersWithScheduledGps > MaximumRepeatersLCP; } }
 
 
         public double AverageRadioToServerGpsArsCalls { get { return _averageRadioToServerGpsArsCalls; } set { _averageRadioToServerGpsArsCalls = value; } }

@@ -176,12 +176,15 @@ namespace GardeFen.Tests.CapacityPlus
         /// 1000 users with one call each: 20 radio-to-server calls need 4 trunked and 9 revert
         /// repeaters, within CP's 12 revert repeaters but over LCP's 12 repeaters in all; 30 calls
         /// need 13 revert repeaters, over CP's limit too. Row 1 carries all data and is exceeded.
+        /// With 19 of the 20 calls scheduled GPS, row 3 needs 4 trunked and 2 revert repeaters,
+        /// within LCP's limits.
         /// </summary>
         [Theory]
-        [InlineData("CP", "20", "CE - CE CE|4 9 0 18|4 9 0 18|0 17")]
-        [InlineData("CP", "30", "CE - CE CE|CE CE CE CE|CE CE CE CE|CE CE")]
-        [InlineData("LCP", "20", "CE - CE CE|CE CE CE CE|CE CE CE CE|CE CE")]
-        public void CapacityExceededShowsCeAndTheBanner(string feature, string radioToServer, string expected)
+        [InlineData("CP", "20", "0", "CE - CE CE|4 9 0 18|4 9 0 18|0 17")]
+        [InlineData("CP", "30", "0", "CE - CE CE|CE CE CE CE|CE CE CE CE|CE CE")]
+        [InlineData("LCP", "20", "0", "CE - CE CE|CE CE CE CE|CE CE CE CE|CE CE")]
+        [InlineData("LCP", "20", "19", "CE - CE CE|CE CE CE CE|4 2 0 4|2 1")]
+        public void CapacityExceededShowsCeAndTheBanner(string feature, string radioToServer, string gps, string expected)
         {
             CapacityPlusSystemEstimatorTemplate view;
             string usersBox;
@@ -199,7 +202,7 @@ namespace GardeFen.Tests.CapacityPlus
             }
 
             var results = Calculate(view, usersBox, "1000", feature == "CP" ? "ctxtUsersPerHour" : "ctxtLocalUsersPerHour", "1",
-                "ctxtRadioToServer", radioToServer);
+                "ctxtRadioToServer", radioToServer, "ctxtGPSandARS", gps);
 
             Assert.Equal(expected, results);
             Assert.True(Get<Label>(view, "lblError").Visible);
