@@ -569,10 +569,10 @@ namespace GardeFen.CapacityMax.Entities
             TotalGroupCallRate = aux21;
             TotalIndividualCallRate = aux22;
 
-            // TotalPercentGroup is the group share of air traffic. The result blends the
+            // TotalPercentGroup is the group share of non-GPS air traffic. The result blends the
             // sites-per-PTT figures: for example, with a 0.6 share, 2 sites per talkgroup call and
             // 1.5 otherwise, the result is 0.6×2 + 0.4×1.5 = 1.8.
-            TotalPercentGroup = (aux21 == 0) ? 0 : TotalGroupCallRate / TotalInboundOverTheAirTraffic;
+            TotalPercentGroup = (aux21 == 0) ? 0 : TotalGroupCallRate / g7;
             TotalSitesPerPTT = TotalPercentGroup * G108PART2 + (1 - TotalPercentGroup) * percentSites;
 
             // This writes into the shared settings singleton, which the over-the-wire multiplier

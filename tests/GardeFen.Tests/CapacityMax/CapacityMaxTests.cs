@@ -80,6 +80,14 @@ namespace GardeFen.Tests.CapacityMax
             Assert.Equal(3, second.NumberOfTrunkedRepeater);
             Assert.Equal(0.86, second.BlockingPercent);
             Assert.Equal(557.75, second.TotalCallRatePerSite);
+
+            // Location updates on the trunked channels are no calls: the sites per PTT stay.
+            sites[0].Calculate();
+            double sitesPerPtt = settings.NumberOfWeightedSitesPerPTTforIndividualsCalls;
+            sites[0].GpsChannelType = GpsChannelType.TRUNKED;
+            sites[0].LocationRadios = 50;
+            sites[0].Calculate();
+            Assert.Equal(sitesPerPtt, settings.NumberOfWeightedSitesPerPTTforIndividualsCalls, 6);
         }
 
         [Fact]
