@@ -14,9 +14,9 @@ namespace GardeFen.CapacityMax.Entities
 
         public static string TruncateSiteName(this string value, bool hasCopies, int boxSize)
         {
-            // With copies, three fewer letters are kept so a suffix fits; this can go negative for
-            // a tiny box, and Substring then throws.
-            var lettersAllowed = hasCopies ? LettersAllowed(value, boxSize) - 3 : LettersAllowed(value, boxSize);
+            // With copies, three fewer letters are kept so a suffix fits; the count never goes
+            // below zero for a tiny box.
+            var lettersAllowed = hasCopies ? System.Math.Max(0, LettersAllowed(value, boxSize) - 3) : LettersAllowed(value, boxSize);
             if (value.Length > lettersAllowed)
             {
                 return value.Substring(0, lettersAllowed) + "...";
@@ -30,7 +30,7 @@ namespace GardeFen.CapacityMax.Entities
             int charCount = 0;
             // Tries prefixes from longest down and stops at the first that fits; none fitting
             // gives zero.
-            for (int x = text.Length; x-- > 0; )
+            for (int x = text.Length + 1; x-- > 0; )
             {
                 var text1 = text.Substring(0, x);
                 // Each probe measures with a new default-font TextBox, not the caller's font.

@@ -44,14 +44,13 @@ namespace GardeFen.CapacityMaxEP.Entities.Common
         }
 
         /// <summary>
-        /// Returns the length of the longest proper prefix whose width fits the box, trying from
-        /// longest down. If even the empty prefix is too wide, it returns 0; an empty text also
-        /// gives 0.
+        /// Returns the length of the longest prefix, the whole text included, whose width fits
+        /// the box, trying from longest down. If even the empty prefix is too wide, it returns 0.
         /// </summary>
         private static int LettersAllowed(string text, int boxSize)
         {
             int lettersAllowed = 0;
-            for (int i = text.Length; i-- > 0; )
+            for (int i = text.Length + 1; i-- > 0; )
             {
                 string sub = text.Substring(0, i);
                 // Width is measured with a new TextBox's default font, not the font of the control
