@@ -67,7 +67,10 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
                     // Changing the index raises the type change, which creates the editor on first
                     // use. That must happen before Bind runs.
                     cmbApplicationType.SelectedIndex = cmbApplicationType.FindStringExact(obj.Key);
-                    VoiceProfileEditor.Bind(obj.Value);
+                    if (obj.Key.Equals(ProfileUtil.VOICE_PROFILE_NAME))
+                    {
+                        VoiceProfileEditor.Bind(obj.Value);
+                    }
                 }
             }
         }
