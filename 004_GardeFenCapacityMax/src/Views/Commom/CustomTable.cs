@@ -81,8 +81,8 @@ namespace GardeFen.CapacityMax.Views.Commom
 
         public double GetSitesPerCallValueByNumberOfRFSites(int index)
         {
-            // Reads these in-memory defaults, not the file shown in the grid; a count outside 0 to
-            // 50 throws KeyNotFoundException.
+            // Reads the values loaded from the file shown in the grid; a count with no entry
+            // throws KeyNotFoundException.
             return sitesPerCallConstants[index];
         }
 
@@ -105,6 +105,16 @@ namespace GardeFen.CapacityMax.Views.Commom
                 .Descendants("item")
                 .ToDictionary(x => (int)x.Attribute("id"),
                     x => (string)x.Attribute("value"));
+
+            foreach (var item in dict)
+            {
+                double parsed;
+                if (double.TryParse(item.Value, System.Globalization.NumberStyles.Float,
+                    System.Globalization.CultureInfo.InvariantCulture, out parsed))
+                {
+                    sitesPerCallConstants[item.Key] = parsed;
+                }
+            }
 
             var rows = from row in dict
                        select new
