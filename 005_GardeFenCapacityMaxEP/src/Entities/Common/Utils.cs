@@ -33,11 +33,11 @@ namespace GardeFen.CapacityMaxEP.Entities.Common
         /// <summary>
         /// Extension for shortening a site name to fit a box of boxSize pixels. With hasCopies,
         /// three more letters are dropped to make room for a suffix. If the letters allowed come
-        /// out negative, Substring throws.
+        /// out negative, no letters are kept.
         /// </summary>
         public static string TruncateSiteName(this string value, bool hasCopies, int boxSize)
         {
-            int letters = hasCopies ? LettersAllowed(value, boxSize) - 3 : LettersAllowed(value, boxSize);
+            int letters = Math.Max(0, hasCopies ? LettersAllowed(value, boxSize) - 3 : LettersAllowed(value, boxSize));
             if (value.Length > letters)
                 return value.Substring(0, letters) + "...";
             return value;
