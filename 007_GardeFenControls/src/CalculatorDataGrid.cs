@@ -92,8 +92,8 @@ namespace GardeFen.Controls
         /// <param name="index">The zero-based index of the row to remove.</param>
         public void RemoveRow(int index)
         {
-            // The index is treated as one-based, so 1 removes the first row and 0 throws.
-            Rows.RemoveAt(index - 1);
+            // The index is zero-based, so 0 removes the first row.
+            Rows.RemoveAt(index);
         }
 
         /// <summary>
