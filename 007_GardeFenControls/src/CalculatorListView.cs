@@ -28,9 +28,9 @@ namespace GardeFen.Controls
         /// <param name="dataMember">Colonne de la source de données</param>
         public void SetDataBinding(object dataSource, string dataMember)
         {
-            // The manager comes from BindingContext for the whole source, so it must be a list
-            // source for cm.List to have rows.
-            var cm = BindingContext[dataSource] as CurrencyManager;
+            // The manager comes from BindingContext for the source and member, so they must
+            // resolve to a list for cm.List to have rows.
+            var cm = BindingContext[dataSource, dataMember] as CurrencyManager;
             // Fills the view once now. Later changes refill it through ListChanged.
             RefreshList(cm);
             if (cm.List != null)
