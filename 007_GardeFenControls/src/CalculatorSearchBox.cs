@@ -80,7 +80,14 @@ namespace GardeFen.Controls
             // The text lives only in the inner box. Setting it raises this control's TextChanged
             // through the forwarding handler.
             get { return searchTextBox.Text; }
-            set { searchTextBox.Text = value; }
+            set
+            {
+                searchTextBox.Text = value;
+                if ((waterMarkContainer != null) && !searchTextBox.Focused)
+                {
+                    waterMarkContainer.Visible = string.IsNullOrEmpty(searchTextBox.Text);
+                }
+            }
         }
 
         /// <summary>
