@@ -50,12 +50,11 @@ namespace GardeFen.Controls
 
         public void RemoveTabPage(int index)
         {
-           // The summary tab is never removed. The removed page is SelectedTab while the name
-           // removed is at index, so the two lists stay aligned only when index is the selected
-           // index.
-           if (TabCount > 1 && SelectedIndex != 0)
+           // The summary tab is never removed. The page and the name are both removed at index,
+           // so the two lists stay aligned.
+           if (TabCount > 1 && index != 0)
             {
-                TabPages.Remove(SelectedTab);
+                TabPages.RemoveAt(index);
                 TabIDs.RemoveAt(index);
             }
             Refresh();           
