@@ -62,8 +62,10 @@ namespace GardeFen.Controls
 
         public void UpdateColorsPanel()
         {
-            // Clear removes the old buttons without disposing them, so each rebuild leaves the
-            // previous buttons undisposed.
+            // The old buttons are disposed before the container is cleared, so each rebuild
+            // releases the previous buttons.
+            for (int i = colorsContainer.Controls.Count - 1; i >= 0; i--)
+                colorsContainer.Controls[i].Dispose();
             colorsContainer.Controls.Clear();
 
             foreach (Color color in Colors)
