@@ -71,7 +71,7 @@ namespace GardeFen.Controls
             Rectangle totalOutgoingCallRateRectangle = new Rectangle(x - 25, y + 102, width, height);
             Rectangle totalOutgoingWeightedCallDurationRectangle = new Rectangle(x - 10, y + 116, width, height);
 
-            // The brushes are created on every draw call and are not disposed.
+            // The brushes are created on every draw call and disposed once the background is filled.
             SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
 
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
@@ -87,6 +87,8 @@ namespace GardeFen.Controls
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
+            whiteColor.Dispose();
+            lightBrush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);
 
             e.Graphics.DrawString(Title, titleFont, Brushes.Black, titleRectangle, aligment);
