@@ -27,7 +27,7 @@ namespace GardeFen
                 }
                 else if (_isMaster)
                 {
-                    return String.Format(_repeaterName + "{0}", " (Master) ").PadRight(MAX_VALUE_NAME_SIZE);
+                    return String.Format("{0}{1}", _repeaterName, " (Master) ").PadRight(MAX_VALUE_NAME_SIZE);
                 }
                 else
                 {
