@@ -78,6 +78,7 @@ namespace GardeFen.IPSiteConnect
             restartPrintEvent = false;
             CurrentPage = 1;
             yPos = 0;
+            lastIndex = 0;
         }
 
         private ReportItem CurrentItem { get; set; }
@@ -162,6 +163,10 @@ namespace GardeFen.IPSiteConnect
                         ev.HasMorePages = true;
                         restartPrintEvent = true;
                         drawHeader = true;
+
+                        string pageNo = string.Format("{0} - {1}/{2}", DateTime.Today.ToShortDateString(), CurrentPage++, NumberOfPages);
+                        DrawingPageInformation(graphics, pageNo, pageInfoXPos, pageInfoYPos);
+
                         break;
                     }
                 }
