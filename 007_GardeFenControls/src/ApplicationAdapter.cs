@@ -57,7 +57,7 @@ namespace GardeFen.Controls
             Rectangle outgoingCallRateRectangle = new Rectangle(x - 28, y + 60, width, height);
             Rectangle outgoingWeightedCallDurationRectangle = new Rectangle(x - 07, y + 74, width, height);
 
-            // The brushes are created on every draw call and are not disposed.
+            // The brushes are created on every draw call and disposed once they are used.
             SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
 
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
@@ -71,6 +71,8 @@ namespace GardeFen.Controls
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
+            whiteColor.Dispose();
+            lightBrush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);
 
             // Each string is drawn with the shared StringFormat, so the per-line x offsets shift

@@ -49,7 +49,7 @@ namespace GardeFen.Controls
             Rectangle totalNumberOfEnhancedGPSRevertChannelRectangle = new Rectangle(x - 10, y + 32, width, height);
             Rectangle totalNumberOfGPSUsersRectangle = new Rectangle(x - 50, y + 46, width, height);
 
-            // The brushes are created on every draw call and are not disposed.
+            // The brushes are created on every draw call and disposed once they are used.
             SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
 
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
@@ -63,6 +63,8 @@ namespace GardeFen.Controls
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
+            whiteColor.Dispose();
+            lightBrush.Dispose();
             // Top separator line across the full row width; it marks the boundary between adjacent
             // rows.
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);

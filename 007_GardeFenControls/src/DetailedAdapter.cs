@@ -42,6 +42,8 @@ namespace GardeFen.Controls
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
+            whiteColor.Dispose();
+            lightBrush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);
 
             e.Graphics.DrawString(Title, titleFont, Brushes.Black, titleRectangle, aligment);

@@ -81,6 +81,8 @@ namespace GardeFen.Controls
             }
             else
                 e.Graphics.FillRectangle(simpleBrush, e.Bounds);
+            selectedBrush.Dispose();
+            simpleBrush.Dispose();
 
             // A one-pixel line across the top edge separates this entry from the one above.
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);

@@ -31,7 +31,7 @@ namespace GardeFen.Controls
                 e.Bounds.Width - margin.Right - margin.Horizontal, 
                 (int)titleFont.GetHeight() + 2);
 
-            // These brushes are created on every draw call and are not disposed.
+            // These brushes are created on every draw call and disposed once they are used.
             SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
 
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
@@ -46,11 +46,14 @@ namespace GardeFen.Controls
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
+            whiteColor.Dispose();
+            lightBrush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);
 
             // The StringFormat passed in is not applied here, so the title uses default left and
             // top alignment.
             e.Graphics.DrawString(Title, titleFont, darkBrush, drawingArea);
+            darkBrush.Dispose();
         }
     }
 }
