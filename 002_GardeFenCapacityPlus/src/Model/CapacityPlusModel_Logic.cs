@@ -146,9 +146,7 @@ namespace GardeFen.CapacityPlus.Model
                     }
 
 
-                    var MaxTrans = maxTransFour;
-
-                    if (Dt <= MaxTrans)
+                    if (Dt <= maxTransFour)
                     {
                         Result = i + 1;
                         break; // we found the formula we need for the current inputs

@@ -251,7 +251,7 @@ namespace GardeFen.CapacityPlus.Views
             if (_columnClicked != -1)
             {
                 calculatorButton.Enabled = true;
-                CurrentSite = gridViewSites.GetColumnName(Convert.ToInt32(_columnClicked));
+                CurrentSite = gridViewSites.GetColumnName(_columnClicked);
                 ManageStateOpenButton(true, CurrentSite);
             }
             else { ManageStateOpenButton(false, CurrentSite); }

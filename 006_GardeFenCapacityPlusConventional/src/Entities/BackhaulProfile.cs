@@ -91,12 +91,11 @@ namespace GardeFen.CapacityPlusConventionalLoading.Entities
             double cValue = _backhaulBase[profile];
             double rValue = _aRB[profile];
             // Voice always uses the emergency window. All other profiles use the normal window.
-            double emergencyAndNormalCallTimeIn100ms = (double)(ArbitratrionWindowForEmergencyCall);
             
             if (profile.Equals(Profile.GV))
             {
                 // With 2 hops and one chain: 9.5 + 2*1380/1000 + 2*420/1000 = 13.1.
-                result = cValue + (rValue * emergencyAndNormalCallTimeIn100ms) / 1000 + (pValue * this.PropagationDelay) / 1000;
+                result = cValue + (rValue * this.ArbitratrionWindowForEmergencyCall) / 1000 + (pValue * this.PropagationDelay) / 1000;
             }
             else
             {

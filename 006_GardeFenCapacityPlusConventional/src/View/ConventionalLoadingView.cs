@@ -536,7 +536,7 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 		{
 			TrafficProfilesEnum currentTrafficProfileValue = (TrafficProfilesEnum)trafficProfileCell.Value;
 			trafficProfileCell.DataSource = new BindingSource(newTrafficProfiles, null);
-			trafficProfileCell.Value =  (TrafficProfilesEnum)(newTrafficProfiles.Select(x => x.Key).ToList().Contains(currentTrafficProfileValue) ? currentTrafficProfileValue : (TrafficProfilesEnum)0);
+			trafficProfileCell.Value =  newTrafficProfiles.Select(x => x.Key).ToList().Contains(currentTrafficProfileValue) ? currentTrafficProfileValue : (TrafficProfilesEnum)0;
 		}
 
 		/// <summary>
@@ -602,7 +602,7 @@ namespace GardeFen.CapacityPlusConventionalLoading.View
 
 			if (ckbBackhaul.Checked)
 			{
-				NumberOfHops = (int)(NumberOfHopsEnum)cmbNumberOfHops.GetComboSelectedItem<NumberOfHopsEnum>();
+				NumberOfHops = (int)cmbNumberOfHops.GetComboSelectedItem<NumberOfHopsEnum>();
 				MoreThanOneChain = cmbMoreChain.GetComboSelectedItem<MoreThanOneChainEnum>() == MoreThanOneChainEnum.YES;
 				BackhaulGradeOfService = (BackhaulGradeOfServiceEnum)gradeOfServiceCell.Value;
 				BackhaulTrafficProfile = (BackhaulTrafficProfilesEnum)trafficProfileCell.Value;

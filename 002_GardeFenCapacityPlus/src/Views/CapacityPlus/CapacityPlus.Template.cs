@@ -185,9 +185,8 @@ namespace GardeFen.CapacityPlus.Views.CapacityPlus
         /// </summary>
         public void BindEnhancedChannels(string[] enhancedChannels)
         {
-            var data = enhancedChannels;
             // Replaces the choices in the list with the given array.
-            cmReservationPercentage.DataSource = data;
+            cmReservationPercentage.DataSource = enhancedChannels;
         }
 
         /// <summary> 

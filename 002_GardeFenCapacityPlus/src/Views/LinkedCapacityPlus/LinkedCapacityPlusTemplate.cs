@@ -164,8 +164,7 @@ namespace GardeFen.CapacityPlus.Views.LinkedCapacityPlus
         }
         public void BindEnhancedChannels(string[] enhancedChannels)
         {
-            string[] strSource = enhancedChannels;
-            cmReservationPercentage.DataSource = strSource;
+            cmReservationPercentage.DataSource = enhancedChannels;
         }
         /// <summary>
         /// True only when every numeric box holds some text; the values themselves are not parsed
@@ -234,11 +233,10 @@ namespace GardeFen.CapacityPlus.Views.LinkedCapacityPlus
         /// </summary>
         public void SetLocalUserArea(string siteName, int value)
         {
-            int milsiteval = value;
             //  local user should be calculated always greater than or equal to the sites
-            if (Convert.ToInt32(ctxtLocalUsers.Text) < milsiteval && milsiteval != 0)
+            if (Convert.ToInt32(ctxtLocalUsers.Text) < value && value != 0)
             {
-                ctxtLocalUsers.Text = milsiteval.ToString();
+                ctxtLocalUsers.Text = value.ToString();
             }
             // The stored value is taken after any raise, so it is never below value unless value
             // is zero. The box must hold an integer here.

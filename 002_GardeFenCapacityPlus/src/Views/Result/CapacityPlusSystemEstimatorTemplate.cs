@@ -35,7 +35,7 @@ namespace GardeFen.CapacityPlus.Views.Result
         /// <summary>
         /// Sets the properties of LinkedCapacityPlusTemplate
         /// </summary>
-		public void SetupLinkedCapacityPlusFeature(int siteName)
+		public void SetupLinkedCapacityPlusFeature(int siteNumber)
 		{
             // The linked template takes less room, so the control shrinks to the linked size and
             // the results panel moves up.
@@ -49,7 +49,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             // Each call adds a new template to the panel. An earlier template stays in the panel,
             // but the property then refers only to the newest one.
             LinkedCapacityPlusTemplate = new LinkedCapacityPlusTemplate();
-            LinkedCapacityPlusTemplate.SelectedSite = siteName;
+            LinkedCapacityPlusTemplate.SelectedSite = siteNumber;
             this.panelEstimateType.Controls.Add(LinkedCapacityPlusTemplate);
 		}
 
@@ -126,7 +126,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             {
                 // Every result setter goes through CheckCapacity, which colours the cell and also
                 // shows the shared error label for a "CE" cell.
-                lblTotal1.Text = CheckCapacity(lblTotal1, Convert.ToString(value));
+                lblTotal1.Text = CheckCapacity(lblTotal1, value);
             }
         }
 
@@ -142,7 +142,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal5.Text = CheckCapacity(lblTotal5, Convert.ToString(value));
+                lblTotal5.Text = CheckCapacity(lblTotal5, value);
             }
         }
 
@@ -158,7 +158,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal9.Text = CheckCapacity(lblTotal9, Convert.ToString(value));
+                lblTotal9.Text = CheckCapacity(lblTotal9, value);
             }
         }
 
@@ -190,7 +190,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal6.Text = CheckCapacity(lblTotal6, Convert.ToString(value));
+                lblTotal6.Text = CheckCapacity(lblTotal6, value);
             }
         }
 
@@ -206,7 +206,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal10.Text = CheckCapacity(lblTotal10, Convert.ToString(value));
+                lblTotal10.Text = CheckCapacity(lblTotal10, value);
             }
         }
 
@@ -221,7 +221,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal3.Text = CheckCapacity(lblTotal3, Convert.ToString(value));
+                lblTotal3.Text = CheckCapacity(lblTotal3, value);
             }
         }
 
@@ -237,7 +237,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal7.Text = CheckCapacity(lblTotal7, Convert.ToString(value));
+                lblTotal7.Text = CheckCapacity(lblTotal7, value);
             }
         }
 
@@ -253,7 +253,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal11.Text = CheckCapacity(lblTotal11, Convert.ToString(value));
+                lblTotal11.Text = CheckCapacity(lblTotal11, value);
             }
         }
 
@@ -268,7 +268,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal4.Text = CheckCapacity(lblTotal4, Convert.ToString(value));
+                lblTotal4.Text = CheckCapacity(lblTotal4, value);
             }
         }
 
@@ -284,7 +284,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal8.Text = CheckCapacity(lblTotal8, Convert.ToString(value));
+                lblTotal8.Text = CheckCapacity(lblTotal8, value);
             }
         }
 
@@ -299,7 +299,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblTotal12.Text = CheckCapacity(lblTotal12, Convert.ToString(value));
+                lblTotal12.Text = CheckCapacity(lblTotal12, value);
             }
         }
 
@@ -314,7 +314,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblEnhancedGPS.Text = CheckCapacity(lblEnhancedGPS, Convert.ToString(value));
+                lblEnhancedGPS.Text = CheckCapacity(lblEnhancedGPS, value);
             }
         }
 
@@ -329,7 +329,7 @@ namespace GardeFen.CapacityPlus.Views.Result
             }
             set
             {
-                lblDataRevertChannels.Text = CheckCapacity(lblDataRevertChannels, Convert.ToString(value));
+                lblDataRevertChannels.Text = CheckCapacity(lblDataRevertChannels, value);
             }
         }
         #endregion
