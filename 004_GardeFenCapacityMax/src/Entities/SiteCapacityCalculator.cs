@@ -170,43 +170,39 @@ namespace GardeFen.CapacityMax.Entities
         {
             // Once the GPS-user warning fires, every other check is skipped, so that warning is
             // the only one shown.
-            bool skipOther = true;
+            bool checkOtherWarnings = true;
 
             if (siteConfiguration.GpsConfiguration.LocationRadios > siteConfiguration.MaximumNumberOfSimultaneouslyActiveUsersAtSite)
             {
-                int totalLocationCalls = siteConfiguration.GpsConfiguration.LocationRadios - siteConfiguration.MaximumNumberOfSimultaneouslyActiveUsersAtSite;
+                int excessLocationRadios = siteConfiguration.GpsConfiguration.LocationRadios - siteConfiguration.MaximumNumberOfSimultaneouslyActiveUsersAtSite;
                 Warnings locationRadiosWarning = new Warnings
                 {
-                    Message = string.Format(Warnings.WARNING_EXCEEDED_MAX_GPS_LIMIT, string.Format("{0:N0}", totalLocationCalls))
+                    Message = string.Format(Warnings.WARNING_EXCEEDED_MAX_GPS_LIMIT, string.Format("{0:N0}", excessLocationRadios))
                 };
                 siteCapacityEstimation.Warnings.Add(locationRadiosWarning);
-                skipOther = false;
+                checkOtherWarnings = false;
             }
 
-            if (skipOther)
+            if (checkOtherWarnings)
             {
-                // 12000 and 20000 match Warnings.INBOUND_CALL_REQUEST_LIMIT and
-                // Warnings.OUTBOUND_ANNOUNCEMENT_LIMIT. If you change a limit, change it in both
-                // places.
-                if (this.TotalInboundOverTheAirTraffic > 12000)
+                if (this.TotalInboundOverTheAirTraffic > Warnings.INBOUND_CALL_REQUEST_LIMIT)
                 {
-                    double totalInboundOverTheAirTraffic = this.TotalInboundOverTheAirTraffic - 12000;
-                    Warnings totalInboundOverTheAirTrafficWarning = new Warnings
+                    double callRequestExcess = this.TotalInboundOverTheAirTraffic - Warnings.INBOUND_CALL_REQUEST_LIMIT;
+                    Warnings callRequestWarning = new Warnings
                     {
                         Type = Warnings.LimitExceededType.CallRequest,
-                        WarningValue = totalInboundOverTheAirTraffic,
+                        WarningValue = callRequestExcess,
                         Message = string.Format(
                          Warnings.WARNING_EXCEEDED_INBOUND_CALL_REQUEST_LIMIT,
-                         string.Format("{0:N0}", totalInboundOverTheAirTraffic))
+                         string.Format("{0:N0}", callRequestExcess))
                     };
-                    siteCapacityEstimation.Warnings.Add(totalInboundOverTheAirTrafficWarning);
+                    siteCapacityEstimation.Warnings.Add(callRequestWarning);
                 }
 
-                // 15 matches Warnings.MAXIMUM_NUMBER_OF_TRUNKED_REPEATERS_SUPPORTED. The value
-                // reported is the excess, so 17 repeaters gives 2.
-                if (siteCapacityEstimation.NumberOfTrunkedRepeater > 15)
+                // The value reported is the excess, so 17 repeaters gives 2.
+                if (siteCapacityEstimation.NumberOfTrunkedRepeater > Warnings.MAXIMUM_NUMBER_OF_TRUNKED_REPEATERS_SUPPORTED)
                 {
-                    int trunkedRepeaterWarningValue = siteCapacityEstimation.NumberOfTrunkedRepeater - 15;
+                    int trunkedRepeaterWarningValue = siteCapacityEstimation.NumberOfTrunkedRepeater - Warnings.MAXIMUM_NUMBER_OF_TRUNKED_REPEATERS_SUPPORTED;
                     Warnings maximumRepeaterWarning = new Warnings
                     {
                         Type = Warnings.LimitExceededType.MaximumRepeater,
@@ -236,27 +232,26 @@ namespace GardeFen.CapacityMax.Entities
                     siteCapacityEstimation.Warnings.Add(inboundRegistrationWarning);
                 }
 
-                if (this.TotalInboundOverTheAirTraffic + this.TotalInboundOverTheWireTraffic > 20000)
+                if (this.TotalInboundOverTheAirTraffic + this.TotalInboundOverTheWireTraffic > Warnings.OUTBOUND_ANNOUNCEMENT_LIMIT)
                 {
-                    double totalInboundOverTheAirTraffic
-                        = this.TotalInboundOverTheAirTraffic + this.TotalInboundOverTheWireTraffic - 20000;
+                    double outboundAnnouncementExcess
+                        = this.TotalInboundOverTheAirTraffic + this.TotalInboundOverTheWireTraffic - Warnings.OUTBOUND_ANNOUNCEMENT_LIMIT;
 
-                    Warnings totalInboundOverTheAirTrafficWarning = new Warnings
+                    Warnings outboundAnnouncementWarning = new Warnings
                     {
                         Type = Warnings.LimitExceededType.OutboundAnnouncement,
-                        WarningValue = totalInboundOverTheAirTraffic,
+                        WarningValue = outboundAnnouncementExcess,
 
                         Message = string.Format(
                          Warnings.WARNING_EXCEEDED_OUTBOUND_ANNOUNCEMENT_LIMIT, 
-                         string.Format("{0:N0}", totalInboundOverTheAirTraffic))
+                         string.Format("{0:N0}", outboundAnnouncementExcess))
                     };
-                    siteCapacityEstimation.Warnings.Add(totalInboundOverTheAirTrafficWarning);
+                    siteCapacityEstimation.Warnings.Add(outboundAnnouncementWarning);
                 }
 
-                // 6.0 matches Warnings.MAXIMUM_REVERT_REPEATERS_SUPPORTED.
-                if (siteCapacityEstimation.NumberOfDataRevertRepeaters > 6.0)
+                if (siteCapacityEstimation.NumberOfDataRevertRepeaters > Warnings.MAXIMUM_REVERT_REPEATERS_SUPPORTED)
                 {
-                    double dataRevertRepeaterWarningValue = siteCapacityEstimation.NumberOfDataRevertRepeaters - 6.0;
+                    double dataRevertRepeaterWarningValue = siteCapacityEstimation.NumberOfDataRevertRepeaters - Warnings.MAXIMUM_REVERT_REPEATERS_SUPPORTED;
                     Warnings maximumRepeaterWarning = new Warnings
                     {
                         Type = Warnings.LimitExceededType.MaximumRepeater,
@@ -268,9 +263,9 @@ namespace GardeFen.CapacityMax.Entities
                     siteCapacityEstimation.Warnings.Add(maximumRepeaterWarning);
                 }
                    
-                if (siteCapacityEstimation.NumberOfEnhancedGPSRevertRepeates > 6.0)
+                if (siteCapacityEstimation.NumberOfEnhancedGPSRevertRepeates > Warnings.MAXIMUM_REVERT_REPEATERS_SUPPORTED)
                 {
-                    double enhancedGPSDataRevert = siteCapacityEstimation.NumberOfEnhancedGPSRevertRepeates - 6.0;
+                    double enhancedGPSDataRevert = siteCapacityEstimation.NumberOfEnhancedGPSRevertRepeates - Warnings.MAXIMUM_REVERT_REPEATERS_SUPPORTED;
                     Warnings maximumRepeaterWarning = new Warnings
                     {
                         Type = Warnings.LimitExceededType.MaximumRepeater,
@@ -289,11 +284,11 @@ namespace GardeFen.CapacityMax.Entities
                     //Only this warning must appear
                     siteCapacityEstimation.Warnings.Clear();
 
-                    Warnings locationRadiosWarning = new Warnings
+                    Warnings systemLevelWarning = new Warnings
                     {
                         Message = string.Format(Warnings.WARNING_SYSTEM_LEVEL)
                     };
-                    siteCapacityEstimation.Warnings.Add(locationRadiosWarning);
+                    siteCapacityEstimation.Warnings.Add(systemLevelWarning);
                 }
             }
         }
@@ -483,15 +478,12 @@ namespace GardeFen.CapacityMax.Entities
 
         private void CalculateTotalInboundOverTheAirTraffic(SiteCapacityConfiguration siteConfiguration)
         {
-            double aux1 = 0.0;
-            double aux2 = 0.0;
-            double aux3 = 0.0;
-            double aux4 = 0.0;
-            double aux5 = 0.0;
-            double aux6 = 0.0;
-            // aux1 to aux6 sum the per-user rates and durations over the non-GPS profiles. g7 sums
+            double talkgroupRatePerUser = 0.0;
+            double individualRatePerUser = 0.0;
+            double dataMessageRatePerUser = 0.0;
+            // The three rates per user are summed over the non-GPS profiles; nonGpsAirTraffic sums
             // their air traffic.
-            double g7 = 0.0;
+            double nonGpsAirTraffic = 0.0;
 
             foreach (Inbound inbound in siteConfiguration.Inbounds)
             {
@@ -521,13 +513,10 @@ namespace GardeFen.CapacityMax.Entities
 
                     if (inbound.ProfileUser != Profile.PeriodicGPSUpdateRateOnTrunkingChannels)
                     {
-                        aux1 += trafficConfiguration.TalkGroupRatePerUserPerHour;
-                        aux2 += trafficConfiguration.AverageTalkgroupCallDurationInSeconds;
-                        aux3 += trafficConfiguration.IndividualCallRatePerUserPerHour;
-                        aux4 += trafficConfiguration.AverageIndividualCallDurationInSeconds;
-                        aux5 += trafficConfiguration.DataMessageCallRatePerUserPerHour;
-                        aux6 += trafficConfiguration.DataMessageCallDurationInSeconds;
-                        g7 += totalAirTraffic;
+                        talkgroupRatePerUser += trafficConfiguration.TalkGroupRatePerUserPerHour;
+                        individualRatePerUser += trafficConfiguration.IndividualCallRatePerUserPerHour;
+                        dataMessageRatePerUser += trafficConfiguration.DataMessageCallRatePerUserPerHour;
+                        nonGpsAirTraffic += totalAirTraffic;
                     }
 
                     if (totalAirTraffic != 0)
@@ -555,25 +544,25 @@ namespace GardeFen.CapacityMax.Entities
             // calls.
             double percentGroupVsIndiv = systemCapacitySettings.PercentageOfGroupTextVsIndividualTextMessaging / 100;
 
-            double G108PART2 = systemCapacitySettings.AdjustedAverageNumberOfSitesPerTalkgroupCall;
+            double adjustedSitesPerTalkgroupCall = systemCapacitySettings.AdjustedAverageNumberOfSitesPerTalkgroupCall;
 
             // This is 1 site per PTT for a single-site system and 1.5 otherwise.
-            double percentSites= (systemCapacitySettings.AuxiliarNumberOfSites == 1)
+            double sitesPerIndividualPTT= (systemCapacitySettings.AuxiliarNumberOfSites == 1)
                     ? 1
                     : 1.5;
 
-            int maxSimultaneamenteAtSites = siteConfiguration.MaximumNumberOfSimultaneouslyActiveUsersAtSite;
-            double aux21 = ((maxSimultaneamenteAtSites * aux1) + (aux5 * maxSimultaneamenteAtSites * percentGroupVsIndiv));
-            double aux22 = ((aux3 * maxSimultaneamenteAtSites) + (aux5 * maxSimultaneamenteAtSites * (1 - percentGroupVsIndiv)));
+            int maxActiveUsersAtSite = siteConfiguration.MaximumNumberOfSimultaneouslyActiveUsersAtSite;
+            double groupCallRate = ((maxActiveUsersAtSite * talkgroupRatePerUser) + (dataMessageRatePerUser * maxActiveUsersAtSite * percentGroupVsIndiv));
+            double individualCallRate = ((individualRatePerUser * maxActiveUsersAtSite) + (dataMessageRatePerUser * maxActiveUsersAtSite * (1 - percentGroupVsIndiv)));
 
-            TotalGroupCallRate = aux21;
-            TotalIndividualCallRate = aux22;
+            TotalGroupCallRate = groupCallRate;
+            TotalIndividualCallRate = individualCallRate;
 
             // TotalPercentGroup is the group share of non-GPS air traffic. The result blends the
             // sites-per-PTT figures: for example, with a 0.6 share, 2 sites per talkgroup call and
             // 1.5 otherwise, the result is 0.6×2 + 0.4×1.5 = 1.8.
-            TotalPercentGroup = (aux21 == 0) ? 0 : TotalGroupCallRate / g7;
-            TotalSitesPerPTT = TotalPercentGroup * G108PART2 + (1 - TotalPercentGroup) * percentSites;
+            TotalPercentGroup = (groupCallRate == 0) ? 0 : TotalGroupCallRate / nonGpsAirTraffic;
+            TotalSitesPerPTT = TotalPercentGroup * adjustedSitesPerTalkgroupCall + (1 - TotalPercentGroup) * sitesPerIndividualPTT;
 
             // This writes into the shared settings singleton, which the over-the-wire multiplier
             // reads afterwards.

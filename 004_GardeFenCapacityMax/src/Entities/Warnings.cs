@@ -5,8 +5,7 @@ namespace GardeFen.CapacityMax.Entities
     public class Warnings
     {
         /// <summary>
-        /// These limits are repeated as literals in SiteCapacityCalculator.VerifyWarnings, so the
-        /// two must stay in step.
+        /// The limits that SiteCapacityCalculator.VerifyWarnings checks against.
         /// </summary>
         public const double INBOUND_REGISTRATION_LIMIT = 7059;
         public const double INBOUND_CALL_REQUEST_LIMIT = 12000;
