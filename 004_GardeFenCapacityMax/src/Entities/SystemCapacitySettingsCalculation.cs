@@ -28,7 +28,7 @@ namespace GardeFen.CapacityMax.Entities
 			// Each step below reads properties set by the steps before it, so this order has to be
 			// kept. Moving a line up would make it read a value left over from the previous run,
 			// or zero on the first run.
-			this.TotalNumberOfUsersInTheSystem = this.CalculateCalculateTotalNumberOfUsersInTheSystem();
+			this.TotalNumberOfUsersInTheSystem = this.CalculateTotalNumberOfUsersInTheSystem();
 			// The computed talkgroup count is always stored as the default, even when a custom
 			// count replaces it on the next line, so the default stays available for display.
 			this.DefaultTotalNumberOfTalkgroupsInTheSystem = this.CalculateTotalNumberOfTalkgroupsInTheSystem();
@@ -87,7 +87,7 @@ namespace GardeFen.CapacityMax.Entities
 			SystemicVars.CorrespondingVoiceCallLimitCPH = this.TotalCorrespondingVoiceCallLimitCPH;
 		}
 
-		double CalculateCalculateTotalNumberOfUsersInTheSystem()
+		double CalculateTotalNumberOfUsersInTheSystem()
 		{
 			return this.NumberOfUsersInTheSystem;
 		}

@@ -74,8 +74,8 @@ namespace GardeFen.CapacityMax.Views.Commom
         {
             InitializeComponent();
 
-            var myDocs = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
-            CapMaxPath = string.Format("{0}\\Pritatro\\SDT\\", myDocs);
+            var userProfile = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+            CapMaxPath = string.Format("{0}\\Pritatro\\SDT\\", userProfile);
             ReadPath();
         }
 
@@ -93,7 +93,6 @@ namespace GardeFen.CapacityMax.Views.Commom
                 select new XElement("item",
                     new XAttribute("id", item.Key),
                     new XAttribute("value", item.Value)));
-            var s = sitesPerCallElements.ToString();
             sitesPerCallElements.Save(CapMaxPath + "\\sitesPerCall.xml");
         }
 

@@ -258,8 +258,6 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 			this.CalculatedEstimatedNumberOfAdditionalParticipatingSitesRequiredForAScannedTalkgroupCall = globalVariables.EstimatedNumberOfAdditionalParticipatingSitesRequiredForAScannedTalkgroupCall;
 			this.CalculatedAdjustedSitesPerTalkgroupCall = globalVariables.AdjustedAverageNumberOfSitesPerTalkgroupCall;
 			this.CalculatedTotalNumberOfTalkgroups = globalVariables.NumberOfTalkGroupsInTheSystem;
-			var estimatedAdditionalSites = globalVariables.EstimatedNumberOfAdditionalParticipatingSitesRequiredForAScannedTalkgroupCall;
-			var adjustedSitesPerCall = globalVariables.AdjustedAverageNumberOfSitesPerTalkgroupCall;
 
 			UpdateAuxiliarInformationsToRecover();			
 		}
@@ -269,8 +267,6 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 			this.CalculatedEstimatedNumberOfAdditionalParticipatingSitesRequiredForAScannedTalkgroupCall = globalVariables.EstimatedNumberOfAdditionalParticipatingSitesRequiredForAScannedTalkgroupCall;
 			this.CalculatedAdjustedSitesPerTalkgroupCall = globalVariables.AdjustedAverageNumberOfSitesPerTalkgroupCall;
 			this.CalculatedTotalNumberOfTalkgroups = globalVariables.NumberOfTalkGroupsInTheSystem;
-			var estimatedAdditionalSites = globalVariables.EstimatedNumberOfAdditionalParticipatingSitesRequiredForAScannedTalkgroupCall;
-			var adjustedSitesPerCall = globalVariables.AdjustedAverageNumberOfSitesPerTalkgroupCall;
 
 			UpdateAuxiliarInformationsToRecover();
 		}
@@ -385,7 +381,7 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
                 int num;
                 // Non-numeric label text reads as 0.
                 if (!int.TryParse(lblNumberOfTalkGroupsInTheSystem.Text, out num)) return 0;
-                return(int)num;
+                return num;
             }                
             set
             {
@@ -740,9 +736,9 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 			// The entries go in the combo's item order, None, Low, Medium, High, so each tooltip
 			// lines up with its item.
 			voiceCallTooltips.Add(voiceProfileNoneMessage);
-			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage,UpdateGroupCallLabels(1), 10, UpdateIndividualCallLabels(1), 20));
-			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, UpdateGroupCallLabels(2), 10, UpdateIndividualCallLabels(2), 20));
-			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, UpdateGroupCallLabels(3), 10, UpdateIndividualCallLabels(3), 20));
+			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage,GroupCallRate(1), 10, IndividualCallRate(1), 20));
+			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, GroupCallRate(2), 10, IndividualCallRate(2), 20));
+			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, GroupCallRate(3), 10, IndividualCallRate(3), 20));
 
 			this.cmbVoiceCallProfile.ToolTipByItems = voiceCallTooltips;
 		}
@@ -788,9 +784,9 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 			var voiceCallTooltips = new List<string>();
 
 			voiceCallTooltips.Add(voiceProfileNoneMessage);
-			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, UpdateGroupCallLabels(1), 10, UpdateIndividualCallLabels(1), 20));
-			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, UpdateGroupCallLabels(2), 10, UpdateIndividualCallLabels(2), 20));
-			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, UpdateGroupCallLabels(3), 10, UpdateIndividualCallLabels(3), 20));
+			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, GroupCallRate(1), 10, IndividualCallRate(1), 20));
+			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, GroupCallRate(2), 10, IndividualCallRate(2), 20));
+			voiceCallTooltips.Add(string.Format(voiceProfileTemplateMessage, GroupCallRate(3), 10, IndividualCallRate(3), 20));
 
 			this.cmbVoiceCallProfile.ToolTipByItems = voiceCallTooltips;
 
@@ -854,7 +850,7 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 
 			this.nudNumberOfTalkGroupsInTheSystem.TextChanged += NumberOfTalkGroupsInTheSystem_Change;
 
-			this.nudNumberUniqueScannedTalkgroups.TextChanged += NumericUniqueScanned_Leave;
+			this.nudNumberUniqueScannedTalkgroups.TextChanged += NumberUniqueScannedTalkgroups_TextChanged;
 			this.nudEstimatedNumberOfAdditionalParticipatingSitesRequiredForAScannedTalkgroupCall.TextChanged += EstimatedNumberOfAdditional_Change;
 			this.nudAdjustedAverageNumberOfSitesPerTalkgroupCall.TextChanged += AdjustedAverageNumber_Change;										   
 			this.cmbPercentageRadioUsersMonitoringNoScanning1Talkgroup.SelectedIndexChanged += ComboBox_PercentageRadioUsers;
@@ -1112,7 +1108,7 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 		}
 
 
-		double UpdateGroupCallLabels(int voiceProfile)
+		double GroupCallRate(int voiceProfile)
 		{
 			// With no selection (-1), the group share defaults to 90%. The result scales the
 			// profile level. Example: level 2 at 70% gives 1.4.
@@ -1120,7 +1116,7 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 			return ((voiceProfile * average) / 100.0);
 		}
 
-		double UpdateIndividualCallLabels(int voiceProfile)
+		double IndividualCallRate(int voiceProfile)
 		{
 			int average = (cmbPercentageOfGroupVoiceCallVsIndividualVoiceCall.SelectedIndex != -1 ? cmbPercentageOfGroupVoiceCallVsIndividualVoiceCall.SelectedIndex * 10 : 90);
 			// Individual share is the complement of the group share. Example: level 3 at 90% gives
@@ -1182,7 +1178,7 @@ namespace GardeFen.CapacityMax.Views.CapacityEstimator.Template
 			}
 		}
 
-		private void NumericUniqueScanned_Leave(object sender, EventArgs e)
+		private void NumberUniqueScannedTalkgroups_TextChanged(object sender, EventArgs e)
 		{
 			var numeric = (NumericUpDown)sender;
 			if (string.IsNullOrEmpty(numeric.Text))

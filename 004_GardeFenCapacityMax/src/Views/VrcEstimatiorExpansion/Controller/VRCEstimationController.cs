@@ -157,17 +157,10 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Controller
         {
             _model.NumberOfSitesInTheCapacityMax = _view.NumberOfSitesInTheCapacityMax;
             _model.NumberOfTrunkedRepeaterPerSite = _view.NumberOfTrunkedRepeaterPerSite;
-            // The view's voice-call group percentage is stored in the model property named for
-            // data calls. UpdateView reads that same property back into the voice field, so the
-            // value survives the round trip; any rename must change both places together.
-            _model.PercentOfDataCallsOfTheSystemThatAreGroupCalls = _view.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls;
+            _model.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls = _view.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls;
             _model.PercentOfGroupCallsThatAreLogged = _view.PercentOfGroupCallsThatAreLogged;
-            // The view's radio-to-radio share of individual calls goes into the model's
-            // PercentOfTotalIndividualCalls, and the logged radio-to-radio share goes into
-            // PercentOfRadioToRadioIndividualCalls. UpdateView reverses this pairing exactly, so
-            // keep the two methods in step.
-            _model.PercentOfTotalIndividualCalls = _view.PercentOfIndividualCallsThatAreRadioToRadio;
-            _model.PercentOfRadioToRadioIndividualCalls = _view.PercentOfIndividualRadioToRadioCallsThatAreLogged;
+            _model.PercentOfIndividualCallsThatAreRadioToRadio = _view.PercentOfIndividualCallsThatAreRadioToRadio;
+            _model.PercentOfIndividualRadioToRadioCallsThatAreLogged = _view.PercentOfIndividualRadioToRadioCallsThatAreLogged;
             _model.IsSingleTrunkController = _view.IsSingleTrunkController;
             _model.IsMultiTrunkController = _view.IsMultiTrunkController;
             _model.NumberOfPrimaryVRCExpansion = _view.NumberOfPrimaryVRCExpansion;
@@ -263,14 +256,10 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Controller
         {
             _view.NumberOfSitesInTheCapacityMax = _model.NumberOfSitesInTheCapacityMax;
             _view.NumberOfTrunkedRepeaterPerSite = _model.NumberOfTrunkedRepeaterPerSite;
-            // The model's data-call property returns to the view's voice-call field. This is the
-            // reverse of the mapping in UpdateModel.
-            _view.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls = _model.PercentOfDataCallsOfTheSystemThatAreGroupCalls;
+            _view.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls = _model.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls;
             _view.PercentOfGroupCallsThatAreLogged = _model.PercentOfGroupCallsThatAreLogged;
-            // This restores the pairing used in UpdateModel, so the two individual-call
-            // percentages do not swap places on the form.
-            _view.PercentOfIndividualCallsThatAreRadioToRadio = _model.PercentOfTotalIndividualCalls;
-            _view.PercentOfIndividualRadioToRadioCallsThatAreLogged = _model.PercentOfRadioToRadioIndividualCalls;
+            _view.PercentOfIndividualCallsThatAreRadioToRadio = _model.PercentOfIndividualCallsThatAreRadioToRadio;
+            _view.PercentOfIndividualRadioToRadioCallsThatAreLogged = _model.PercentOfIndividualRadioToRadioCallsThatAreLogged;
             _view.IsSingleTrunkController = _model.IsSingleTrunkController;
             _view.IsMultiTrunkController = _model.IsMultiTrunkController;
             _view.NumberOfCMSSTalkpaths = _model.NumberOfCMSSTalkpaths;

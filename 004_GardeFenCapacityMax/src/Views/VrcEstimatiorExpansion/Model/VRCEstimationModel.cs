@@ -36,13 +36,13 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Model
         /// This input is passed on as the share of voice calls that are group calls, so it has to
         /// be given in whole percent.
         /// </summary>
-        public int PercentOfDataCallsOfTheSystemThatAreGroupCalls { get; set; }
+        public int PercentOfVoiceCallsOfTheSystemThatAreGroupCalls { get; set; }
 
         public int PercentOfGroupCallsThatAreLogged { get; set; }
 
-        public int PercentOfTotalIndividualCalls { get; set; }
+        public int PercentOfIndividualCallsThatAreRadioToRadio { get; set; }
 
-        public int PercentOfRadioToRadioIndividualCalls { get; set; }
+        public int PercentOfIndividualRadioToRadioCallsThatAreLogged { get; set; }
 
         public double CustomAverageNumberOfSitesAssociatedWithATalkGroup { get; set; }
 
@@ -265,16 +265,16 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Model
                     = this.NumberOfTrunkedRepeaterPerSite;
 
                 this._configuration.CurrentTalkGroupConfiguration.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls
-                    = this.PercentOfDataCallsOfTheSystemThatAreGroupCalls;
+                    = this.PercentOfVoiceCallsOfTheSystemThatAreGroupCalls;
 
                 this._configuration.CurrentTalkGroupConfiguration.PercentOfGroupCallsThatAreLogged
                     = this.PercentOfGroupCallsThatAreLogged;
 
                 this._configuration.CurrentTalkGroupConfiguration.PercentOfIndividualCallsThatAreRadioToRadio
-                   = this.PercentOfTotalIndividualCalls;
+                   = this.PercentOfIndividualCallsThatAreRadioToRadio;
 
                 this._configuration.CurrentTalkGroupConfiguration.PercentOfIndividualRadioToRadioCallsThatAreLogged
-                    = this.PercentOfRadioToRadioIndividualCalls;
+                    = this.PercentOfIndividualRadioToRadioCallsThatAreLogged;
 
                 // From here on the license values are copied one to one. A property added to this
                 // model must also be copied here, or the estimator never sees it.
@@ -542,13 +542,13 @@ namespace GardeFen.CapacityMax.Views.VrcEstimatiorExpansion.Model
             string cssDirectory = Path.Combine(Environment.CurrentDirectory, "html\\css");
             string jsDirectory = Path.Combine(Environment.CurrentDirectory, "html\\js");
             string imgDirectory = Path.Combine(Environment.CurrentDirectory, "html\\img");
-            string htmlDirectory = Path.Combine(Environment.CurrentDirectory, "html\\capacity_max_system_vrc_estimator.html");
+            string htmlTemplatePath = Path.Combine(Environment.CurrentDirectory, "html\\capacity_max_system_vrc_estimator.html");
 
             string version = Info.Version;
 
             // ReadAllText throws if the template is missing or cannot be read, and Print does not
             // catch this.
-            StringBuilder fileContent = new StringBuilder(File.ReadAllText(htmlDirectory, Encoding.UTF8));
+            StringBuilder fileContent = new StringBuilder(File.ReadAllText(htmlTemplatePath, Encoding.UTF8));
 
             // StringBuilder.Replace changes every occurrence, and the match is exact, spaces
             // included. The template must use "{ JSON }" in precisely this form, or the
