@@ -58,20 +58,20 @@ namespace GardeFen.Controls
             Rectangle outgoingWeightedCallDurationRectangle = new Rectangle(x - 07, y + 74, width, height);
 
             // The brushes are created on every draw call and disposed once they are used.
-            SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
+            SolidBrush selectedBrush = new SolidBrush(Color.FromArgb(225, 225, 225));
 
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
 
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(whiteColor, e.Bounds);
+                e.Graphics.FillRectangle(selectedBrush, e.Bounds);
             }
             else
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
-            whiteColor.Dispose();
+            selectedBrush.Dispose();
             lightBrush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);
 

@@ -230,8 +230,8 @@ namespace GardeFen.Controls
             }
             if (!string.IsNullOrEmpty(ContentText))
             {
-                RectangleF rectHeader = new RectangleF(ContentPosition, ContentSizeF);
-                g.DrawString(ContentText, ContentFont, _contentBrush, rectHeader, ContentStringFormat);
+                RectangleF rectContent = new RectangleF(ContentPosition, ContentSizeF);
+                g.DrawString(ContentText, ContentFont, _contentBrush, rectContent, ContentStringFormat);
             }
         }
 

@@ -35,7 +35,6 @@ namespace GardeFen.Controls
                 var summaryTabPageTitle = TabIDs[0];
                 if (summaryTabPageTitle != null)
                 {
-                    var numberOfTabs = TabCount;
                     var calculatorTabPage = new TabPage();
                     calculatorTabPage.Controls.Add(pageControl);
                     TabPages.Add(calculatorTabPage);

@@ -36,18 +36,18 @@ namespace GardeFen.Controls
             Rectangle titleRectangle = new Rectangle(x, e.Bounds.Y + margin.Top, width, (int)titleFont.GetHeight() + 2);
             Rectangle detailsRectangle = new Rectangle(x, titleRectangle.Bottom, width, (int)detailsFont.GetHeight() + 2);
 
-            SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
+            SolidBrush selectedBrush = new SolidBrush(Color.FromArgb(225, 225, 225));
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(whiteColor, e.Bounds);
+                e.Graphics.FillRectangle(selectedBrush, e.Bounds);
             }
             else
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
-            whiteColor.Dispose();
+            selectedBrush.Dispose();
             lightBrush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);
 

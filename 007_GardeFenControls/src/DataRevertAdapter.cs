@@ -50,20 +50,20 @@ namespace GardeFen.Controls
             Rectangle totalNumberOfGPSUsersRectangle = new Rectangle(x - 50, y + 46, width, height);
 
             // The brushes are created on every draw call and disposed once they are used.
-            SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
+            SolidBrush selectedBrush = new SolidBrush(Color.FromArgb(225, 225, 225));
 
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
 
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(whiteColor, e.Bounds);
+                e.Graphics.FillRectangle(selectedBrush, e.Bounds);
             }
             else
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
-            whiteColor.Dispose();
+            selectedBrush.Dispose();
             lightBrush.Dispose();
             // Top separator line across the full row width; it marks the boundary between adjacent
             // rows.

@@ -32,7 +32,7 @@ namespace GardeFen.Controls
                 (int)titleFont.GetHeight() + 2);
 
             // These brushes are created on every draw call and disposed once they are used.
-            SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
+            SolidBrush selectedBrush = new SolidBrush(Color.FromArgb(225, 225, 225));
 
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
 
@@ -40,13 +40,13 @@ namespace GardeFen.Controls
 
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(whiteColor, e.Bounds);
+                e.Graphics.FillRectangle(selectedBrush, e.Bounds);
             }
             else
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
-            whiteColor.Dispose();
+            selectedBrush.Dispose();
             lightBrush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);
 

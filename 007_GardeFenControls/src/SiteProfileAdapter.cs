@@ -72,7 +72,7 @@ namespace GardeFen.Controls
             Rectangle totalOutgoingWeightedCallDurationRectangle = new Rectangle(x - 10, y + 116, width, height);
 
             // The brushes are created on every draw call and disposed once the background is filled.
-            SolidBrush whiteColor = new SolidBrush(Color.FromArgb(225, 225, 225));
+            SolidBrush selectedBrush = new SolidBrush(Color.FromArgb(225, 225, 225));
 
             SolidBrush lightBrush = new SolidBrush(SystemColors.Control);
 
@@ -81,13 +81,13 @@ namespace GardeFen.Controls
             // Control colour.
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(whiteColor, e.Bounds);
+                e.Graphics.FillRectangle(selectedBrush, e.Bounds);
             }
             else
             {
                 e.Graphics.FillRectangle(lightBrush, e.Bounds);
             }
-            whiteColor.Dispose();
+            selectedBrush.Dispose();
             lightBrush.Dispose();
             e.Graphics.DrawLine(Pens.DarkGray, e.Bounds.X, e.Bounds.Y, e.Bounds.X + e.Bounds.Width, e.Bounds.Y);
 

@@ -413,11 +413,11 @@ namespace GardeFen.Controls
 			if (GetTotalMilliseconds() > _Maximum)
 			{
 				// Same split as for the minimum, applied to the maximum bound.
-				var minimumTimeSpan = TimeSpan.FromMilliseconds(_Maximum);
-				_Hours = minimumTimeSpan.Hours;
-				_Minutes = minimumTimeSpan.Minutes;
-				_Seconds = minimumTimeSpan.Seconds;
-				_Milliseconds = minimumTimeSpan.Milliseconds;
+				var maximumTimeSpan = TimeSpan.FromMilliseconds(_Maximum);
+				_Hours = maximumTimeSpan.Hours;
+				_Minutes = maximumTimeSpan.Minutes;
+				_Seconds = maximumTimeSpan.Seconds;
+				_Milliseconds = maximumTimeSpan.Milliseconds;
 				tbxHours.Text = GetFormattedHours();
 				tbxMinutes.Text = GetFormattedMinutes();
 				tbxSeconds.Text = GetFormattedSeconds();
