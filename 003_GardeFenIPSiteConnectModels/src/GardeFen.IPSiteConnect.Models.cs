@@ -179,14 +179,14 @@ namespace GardeFen.IPSiteConnect.Models
             return shared;
         }
 
-        public bool ContainsRdac(Rdac rdca)
+        public bool ContainsRdac(Rdac rdac)
         {
-            return this.Rdacs.Contains(rdca);
+            return this.Rdacs.Contains(rdac);
         }
 
-        public void AddRdac(Rdac rdca)
+        public void AddRdac(Rdac rdac)
         {
-            this.Rdacs.Add(rdca);
+            this.Rdacs.Add(rdac);
         }
 
         public void RemoveRdac(Rdac rdac)
@@ -587,16 +587,16 @@ namespace GardeFen.IPSiteConnect.Models
                         c. sumar LM [constante de 5k] al wan RDAC.
                         d. Sumar LM [constante de 5k] a WAN RDAC-Repeater 
                     */
-                    foreach (Repeater peerRepeaterWanItemt in peerRepeatersWan)
+                    foreach (Repeater peerRepeaterWanItem in peerRepeatersWan)
                     {
                         // For a WAN link both ends pay RD plus LM, unlike the LAN case where the
                         // repeater only pays LM.
                         rdac.WanBandWidth += BandwithConfigurationValues.BWrd + BandwithConfigurationValues.BWlm;
 
-                        peerRepeaterWanItemt.WanBandWidth += (BandwithConfigurationValues.BWrd + BandwithConfigurationValues.BWlm);
+                        peerRepeaterWanItem.WanBandWidth += (BandwithConfigurationValues.BWrd + BandwithConfigurationValues.BWlm);
 
-                        if (peerRepeaterWanItemt.Master)
-                            peerRepeaterWanItemt.WanBandWidth += BandwithConfigurationValues.BWir;
+                        if (peerRepeaterWanItem.Master)
+                            peerRepeaterWanItem.WanBandWidth += BandwithConfigurationValues.BWir;
                     }
                 }
 

@@ -7,13 +7,13 @@ namespace GardeFen
         const int MAX_VALUE_NAME_SIZE = 16;
         const int MAX_VALUE_SIZE = 9;
         private float _requiredBandwidth;
-        private string _repeaterName;
+        private string _deviceName;
         private bool _isMaster;
 
         public DeviceModel(string deviceName, float requiredBandwidth, bool isMaster)
         {
             _requiredBandwidth = requiredBandwidth;
-            _repeaterName = deviceName;
+            _deviceName = deviceName;
             _isMaster = isMaster;
         }
 
@@ -21,17 +21,17 @@ namespace GardeFen
         {
             get
             {
-                if (String.IsNullOrEmpty(_repeaterName))
+                if (String.IsNullOrEmpty(_deviceName))
                 {
                     return "".PadRight(MAX_VALUE_SIZE);
                 }
                 else if (_isMaster)
                 {
-                    return String.Format("{0}{1}", _repeaterName, " (Master) ").PadRight(MAX_VALUE_NAME_SIZE);
+                    return String.Format("{0}{1}", _deviceName, " (Master) ").PadRight(MAX_VALUE_NAME_SIZE);
                 }
                 else
                 {
-                    return _repeaterName.PadRight(MAX_VALUE_NAME_SIZE);
+                    return _deviceName.PadRight(MAX_VALUE_NAME_SIZE);
                 }
             }
         }

@@ -376,15 +376,15 @@ namespace GardeFen.IPSiteConnect
         private void SetDeletionFocus(Boolean value, PaintEventArgs g)
         {
             Form parentForm = this.Parent as Form;
-            Brush greenBrush = new SolidBrush(Color.FromArgb(30, 255, 255, 255));
-            Brush clearBrush = new SolidBrush(Color.FromArgb(30, 159, 182, 205));
+            Brush whiteTintBrush = new SolidBrush(Color.FromArgb(30, 255, 255, 255));
+            Brush blueTintBrush = new SolidBrush(Color.FromArgb(30, 159, 182, 205));
             if (value)
             {
-                g.Graphics.FillRectangle(greenBrush, new Rectangle(0, 0, parentForm.Width, 50));
+                g.Graphics.FillRectangle(whiteTintBrush, new Rectangle(0, 0, parentForm.Width, 50));
             }
             else
             {
-                g.Graphics.FillRectangle(clearBrush, new Rectangle(0, 0, parentForm.Width, 50));
+                g.Graphics.FillRectangle(blueTintBrush, new Rectangle(0, 0, parentForm.Width, 50));
             }
         }
         #endregion
@@ -557,9 +557,6 @@ namespace GardeFen.IPSiteConnect
 
         private void ControlMouseMove(object sender, MouseEventArgs e)
         {
-            Control parent = this.Parent;
-            int newWidth = this.Controls.Cast<Control>().Max(c => c.Left);
-            int newHeight = this.Controls.Cast<Control>().Max(c => c.Top);
             int currentTickCount = System.Environment.TickCount;
             // Moves that come less than 40 ms after the last handled one are dropped. The int
             // subtraction stays correct when Environment.TickCount wraps, because C# integer
@@ -843,10 +840,8 @@ namespace GardeFen.IPSiteConnect
             graphics.DrawString(text, font, Brushes.Black, textOriginX, textOriginY);
         }
 
-        private void DrawDeleteLabel(Graphics graphics, string focus_text)
+        private void DrawDeleteLabel(Graphics graphics, string text)
         {
-            string text = focus_text;
-            SizeF size = graphics.MeasureString(text, font);
             int originX = this.Width / 2 - INITIAL_POSITION;
             int originY = 15;
             graphics.DrawString(text, font, Brushes.Black, originX, originY);

@@ -211,7 +211,7 @@ namespace GardeFen.IPSiteConnect
             }
         }
 
-        private void delete_Click(object sender, System.EventArgs e)
+        private void btnCancel_Click(object sender, System.EventArgs e)
         {
             Close();
         }
@@ -436,7 +436,7 @@ namespace GardeFen.IPSiteConnect
             this.btnCancel.TabIndex = 20;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = false;
-            this.btnCancel.Click += new EventHandler(this.delete_Click);
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             // 
             // btnSave
             // 

@@ -31,7 +31,7 @@ namespace GardeFen.IPSiteConnect
         /// <summary>
         /// The model has not been touched yet, so closing here discards every edit.
         /// </summary>
-        private void delete_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -95,7 +95,7 @@ namespace GardeFen.IPSiteConnect
             this.btnCancel.TabIndex = 10;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = false;
-            this.btnCancel.Click += new EventHandler(this.delete_Click);
+            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             // 
             // btnSave
             // 

@@ -135,7 +135,7 @@ namespace GardeFen.IPSiteConnect
             g.DrawString(text, font, textBrush, r.X + 28, r.Top);
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -241,7 +241,7 @@ namespace GardeFen.IPSiteConnect
             btnClose.TabIndex = 15;
             btnClose.Text = "Close";
             btnClose.UseVisualStyleBackColor = false;
-            btnClose.Click += btnSave_Click;
+            btnClose.Click += btnClose_Click;
             // 
             // cppColors
             // 

@@ -67,8 +67,8 @@ namespace GardeFen.IPSiteConnect
         {
             base.OnPaint(e);
 
-            Brush wancSlot1Brush = Brushes.LightGray;
-            Brush wacSlot2Brush = Brushes.LightGray;
+            Brush slot1Brush = Brushes.LightGray;
+            Brush slot2Brush = Brushes.LightGray;
 
             e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
@@ -77,35 +77,35 @@ namespace GardeFen.IPSiteConnect
                 // First throws InvalidOperationException when no control has this ID, so every
                 // channel assigned to a slot needs a matching entry in WideAreaChannelControls.
                 var wideAreaChannelControl = drawing.WideAreaChannelControls.First(w => w.Model.ID.Equals(Model.WideAreaChannelSlot1.ID));
-                wancSlot1Brush = new SolidBrush(wideAreaChannelControl.Color);
+                slot1Brush = new SolidBrush(wideAreaChannelControl.Color);
             }
             e.Graphics.DrawRectangle(pen, rectangleSlot1);
-            e.Graphics.FillRectangle(wancSlot1Brush, rectangleSlot1);
+            e.Graphics.FillRectangle(slot1Brush, rectangleSlot1);
 
             if (Model.WideAreaChannelSlot2 != null)
             {
                 var wideAreaChannelControl = drawing.WideAreaChannelControls.First(w => w.Model.ID.Equals(Model.WideAreaChannelSlot2.ID)); 
-                wacSlot2Brush = new SolidBrush(wideAreaChannelControl.Color);
+                slot2Brush = new SolidBrush(wideAreaChannelControl.Color);
             }
 
             e.Graphics.DrawRectangle(pen, rectangleSlot2);
-            e.Graphics.FillRectangle(wacSlot2Brush, rectangleSlot2);
+            e.Graphics.FillRectangle(slot2Brush, rectangleSlot2);
 
 
             // An empty slot is labelled "Local".
-            string wan1 = Model.WideAreaChannelSlot1 == null ? "Local" : Model.WideAreaChannelSlot1.Name;
-            SizeF size = e.Graphics.MeasureString(wan1, textFont);
+            string slot1Text = Model.WideAreaChannelSlot1 == null ? "Local" : Model.WideAreaChannelSlot1.Name;
+            SizeF size = e.Graphics.MeasureString(slot1Text, textFont);
             // Centres the label in the slot. Integer division gives 75 / 2 = 37, so a 40-wide
             // label starts at x = 3 + 37 - 20 = 20.
             textStartSlot1 = new PointF(rectangleSlot1.Left + rectangleSlot1.Width / 2 - size.Width / 2, rectangleSlot1.Top + rectangleSlot1.Height / 2 - size.Height / 2);
             
-            string wan2 = Model.WideAreaChannelSlot2 == null ? "Local" : Model.WideAreaChannelSlot2.Name;
-            size = e.Graphics.MeasureString(wan2, textFont);
+            string slot2Text = Model.WideAreaChannelSlot2 == null ? "Local" : Model.WideAreaChannelSlot2.Name;
+            size = e.Graphics.MeasureString(slot2Text, textFont);
             textStartSlot2 = new PointF(rectangleSlot2.Left + rectangleSlot2.Width / 2 - size.Width / 2, rectangleSlot2.Top + rectangleSlot2.Height / 2 - size.Height / 2);
             
 
-           e.Graphics.DrawString(wan1, textFont, Brushes.Black, textStartSlot1);
-           e.Graphics.DrawString(wan2, textFont, Brushes.Black, textStartSlot2);
+           e.Graphics.DrawString(slot1Text, textFont, Brushes.Black, textStartSlot1);
+           e.Graphics.DrawString(slot2Text, textFont, Brushes.Black, textStartSlot2);
 
         }
 
@@ -171,8 +171,6 @@ namespace GardeFen.IPSiteConnect
         /// </summary>
         public void ReleaseAllRdacs()
         {
-            Rdac[] rdacs = new Rdac[Model.Rdacs.Count];
-            Model.Rdacs.CopyTo(rdacs);
             Model.Rdacs.Clear(); 
         }
 

@@ -254,7 +254,7 @@ namespace GardeFen.IPSiteConnect
         /// </summary>
         private static Image resizeImage(Image imgToResize, Size size)
         {
-            return (Image)(new Bitmap(imgToResize, size));
+            return new Bitmap(imgToResize, size);
         }
 
         private void DrawingImage(Bitmap image, Graphics ev, float xPos, float yPos)
@@ -343,12 +343,12 @@ namespace GardeFen.IPSiteConnect
                     SizeF size = graphics.MeasureString(tableheader, measureFont, measureWidth);
                     var width = size.Width + measureXPos;
                     measureHeight = size.Height + measureYPos;
-                    var drawRectangleF = new RectangleF(xPos, yPos, (float)width, measureHeight);
+                    var drawRectangleF = new RectangleF(xPos, yPos, width, measureHeight);
                     graphics.DrawRectangle(Pens.Transparent, Rectangle.Round(drawRectangleF));
                     Brush brush = new SolidBrush(Color.FromArgb(1, 1, 1));
                     graphics.FillRectangle(brush, drawRectangleF);
                     graphics.DrawString(tableheader, measureFont, Brushes.White, drawRectangleF, TableCellTextFormat);
-                    xPos += (float)width;
+                    xPos += width;
                 }
             }
             return yPos;
@@ -395,10 +395,10 @@ namespace GardeFen.IPSiteConnect
         /// </summary>
         private float DrawingItems(Graphics graphics, DeviceModel model, float xPos, float yPos)
         {
-            float measureXPos = xPos;
-            float measureYPos = 42;
+            float cellX = xPos;
+            float cellHeight = 42;
 
-            float measureHeight = 260.6f;
+            float cellWidth = 260.6f;
 
             Pen linePen = new Pen(Brushes.Black, 1);
 
@@ -406,12 +406,12 @@ namespace GardeFen.IPSiteConnect
             {
                 using (Font measureFont = new Font("Arial", 0.1f, FontStyle.Bold, GraphicsUnit.Inch))
                 {
-                    float startX = measureXPos;
-                    var drawRectangleF = new RectangleF(measureXPos, yPos, measureHeight, measureYPos);
+                    float startX = cellX;
+                    var drawRectangleF = new RectangleF(cellX, yPos, cellWidth, cellHeight);
                     graphics.DrawRectangle(Pens.Transparent, Rectangle.Round(drawRectangleF));
                     graphics.DrawString(textRepresentation, measureFont, Brushes.Black, drawRectangleF, TableCellTextFormat);
-                    measureXPos += measureHeight;
-                    graphics.DrawLine(linePen, new Point((int)startX, (int)yPos + (int)measureYPos), new Point((int)measureXPos, (int)yPos + (int)measureYPos));
+                    cellX += cellWidth;
+                    graphics.DrawLine(linePen, new Point((int)startX, (int)yPos + (int)cellHeight), new Point((int)cellX, (int)yPos + (int)cellHeight));
                 }
             }
             yPos += 40;
@@ -434,7 +434,6 @@ namespace GardeFen.IPSiteConnect
 
             using (Font measureFont = new Font("Arial", 0.1f, FontStyle.Bold, GraphicsUnit.Inch))
             {
-                var size = graphics.MeasureString(value, measureFont, measureWidth);
                 measureHeight = 10;
                 var drawRectangleF = new RectangleF(xPos, YLINE_MARGIN_TOP, measureXPos, (float)measureHeight);
                 graphics.DrawRectangle(Pens.Transparent, Rectangle.Round(drawRectangleF));

@@ -19,7 +19,7 @@ namespace GardeFen.IPSiteConnect
         private System.ComponentModel.IContainer components;
         private Font textFont = new Font("Arial", 8);
         private CheckBoxState state = CheckBoxState.UncheckedNormal;
-        private Size glytSize;
+        private Size glyphSize;
         private Point glyphLocation = new Point(10, 10);
         private bool clicked = false;
 
@@ -37,9 +37,9 @@ namespace GardeFen.IPSiteConnect
         /// </summary>
         void VpnSwitchControl_MouseClick(object sender, MouseEventArgs e)
         {
-            // glytSize is set only in OnPaint, so before the first paint this rectangle is empty
+            // glyphSize is set only in OnPaint, so before the first paint this rectangle is empty
             // and no click toggles.
-            var rectangleF = new RectangleF(glyphLocation, glytSize); 
+            var rectangleF = new RectangleF(glyphLocation, glyphSize); 
             if (rectangleF.Contains(e.Location))
             {
                 if (state == CheckBoxState.UncheckedNormal)
@@ -79,7 +79,7 @@ namespace GardeFen.IPSiteConnect
 
 
                 // Records the glyph size after drawing, for hit-testing in the click handler.
-                glytSize = CheckBoxRenderer.GetGlyphSize(e.Graphics, state);
+                glyphSize = CheckBoxRenderer.GetGlyphSize(e.Graphics, state);
             }
         }
 
