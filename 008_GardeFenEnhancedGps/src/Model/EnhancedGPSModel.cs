@@ -136,7 +136,6 @@ namespace GardeFen.EnhancedGps.Model
 
         private double CalculateUpdatesMinSlotWithoutCSBK()
         {
-            getAllocation(GpsUpdateAllocation);
             // Example: 1000 * 0.6 / window 5 = 120. The double factor keeps this from being
             // integer division.
             return 1000 * getAllocation(GpsUpdateAllocation) / WindowsSize;

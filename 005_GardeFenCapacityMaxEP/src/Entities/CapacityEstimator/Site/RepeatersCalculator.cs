@@ -17,7 +17,6 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site
         /// </summary>
         public double CalculateBlockingRateWithoutTargetGOSValidation(double callRate, double totalAverageWeightedCallDurationPerSite, int numberOfRepeater)
         {
-            PoissonDistribution poisson = new PoissonDistribution();
             double ti = this.CalculateTrafficIntensityPerCallIntervalPerCallRate(callRate, totalAverageWeightedCallDurationPerSite);
             double events = this.CalculateNumberOfEvents(numberOfRepeater);
             double agentOccupancy = this.CalculateAgentOccupacy(ti, numberOfRepeater);

@@ -137,12 +137,12 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site
             // Clears the accumulators first because the same instance may be reused across sites
             // and every total uses +=.
             this.InitializeResults();
-            this.CalcluateApplicationProfiles(siteConfiguration);
+            this.CalculateApplicationProfiles(siteConfiguration);
             this.CalculateProfiles(siteConfiguration);
-            this.CalculateCalculateNumberOfDataRevertChannel(siteConfiguration);
+            this.CalculateNumberOfDataRevertChannels(siteConfiguration);
         }
 
-        private void CalculateCalculateNumberOfDataRevertChannel(SiteCapacityConfiguration siteConfiguration)
+        private void CalculateNumberOfDataRevertChannels(SiteCapacityConfiguration siteConfiguration)
         {
             foreach (KeyValuePair<string, object> profile in siteConfiguration.Profiles)
             {
@@ -174,7 +174,7 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site
             this.calculateSiteProfiles(siteConfiguration);
         }
 
-        private void CalcluateApplicationProfiles(SiteCapacityConfiguration siteConfiguration)
+        private void CalculateApplicationProfiles(SiteCapacityConfiguration siteConfiguration)
         {
             this.calculateAppProfiles(siteConfiguration);
         }
@@ -612,10 +612,10 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site
 
         private void InboundCallRequestWarning(SiteCapacityEstimation siteCapacityEstimation)
         {
-            // 12000 is the fixed hourly limit on over-the-air call requests.
-            if (this.TotalInboundOverTheAirTraffic > 12000)
+            // The fixed hourly limit on over-the-air call requests.
+            if (this.TotalInboundOverTheAirTraffic > Warnings.INBOUND_CALL_REQUEST_LIMIT)
             {
-                double value = this.TotalInboundOverTheAirTraffic - 12000;
+                double value = this.TotalInboundOverTheAirTraffic - Warnings.INBOUND_CALL_REQUEST_LIMIT;
                 Warnings warning = new Warnings()
                 {
                     Type = Warnings.LimitExceededType.CallRequest,
@@ -633,11 +633,11 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site
             double inboundRegistrationLimitRPH = settings.InboundRegistrationLimitRPH;
 
             // Registration load is the voice call rate multiplied by the configured ratio.
-            double totalRegistrationRemoval = totalCallRequestOverTheAirTraffic * voiceCallToRegistrationRatio;
+            double registrationLoad = totalCallRequestOverTheAirTraffic * voiceCallToRegistrationRatio;
 
-            if (totalRegistrationRemoval > inboundRegistrationLimitRPH)
+            if (registrationLoad > inboundRegistrationLimitRPH)
             {
-                double value = totalRegistrationRemoval - inboundRegistrationLimitRPH;
+                double value = registrationLoad - inboundRegistrationLimitRPH;
 
                 Warnings warning = new Warnings()
                 {
@@ -652,10 +652,10 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.Site
 
         private void OutboundAnnouncementLimitWarning(SiteCapacityEstimation siteCapacityEstimation)
         {
-            // The announcement limit of 20000 per hour counts both local and off-site traffic.
-            if ((this.TotalInboundOverTheAirTraffic + this.TotalInboundOverTheWireTraffic) > 20000)
+            // The hourly announcement limit counts both local and off-site traffic.
+            if ((this.TotalInboundOverTheAirTraffic + this.TotalInboundOverTheWireTraffic) > Warnings.OUTBOUND_ANNOUNCEMENT_LIMIT)
             {
-                double value = (this.TotalInboundOverTheAirTraffic + this.TotalInboundOverTheWireTraffic) - 20000;
+                double value = (this.TotalInboundOverTheAirTraffic + this.TotalInboundOverTheWireTraffic) - Warnings.OUTBOUND_ANNOUNCEMENT_LIMIT;
 
                 Warnings warning = new Warnings()
                 {

@@ -59,7 +59,7 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.System
         public void UpdateSettings()
         {
             NumberOfRFSites                                                             = CalculateNumberOfRFSites();
-            TotalNumberOfUsersInTheSystem                                               = CalculateCalculateTotalNumberOfUsersInTheSystem();
+            TotalNumberOfUsersInTheSystem                                               = CalculateTotalNumberOfUsersInTheSystem();
             DefaultTotalNumberOfTalkgroupsInTheSystem                                   = CalculateTotalNumberOfTalkgroupsInTheSystem();
             // When the flag is set, the derived count is used; otherwise the custom count is used.
             // With 600 users the derived count is 600 / 30 = 20.
@@ -119,7 +119,7 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.System
 
         // 2. Calculate Total Number of Users in the system (WMO / Radio Presence)
 
-        private double CalculateCalculateTotalNumberOfUsersInTheSystem()
+        private double CalculateTotalNumberOfUsersInTheSystem()
         {
             return NumberOfUsersInTheSystem;
         }
@@ -151,13 +151,13 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.System
 
         private double CalculateTotalPercentOfTalkGroupsScanned()
         {
-            var nut = SystemicVars.NumberOfUniqueScannedTalkgroups;
+            var uniqueScannedTalkgroups = SystemicVars.NumberOfUniqueScannedTalkgroups;
 
             // Gives a fraction, not a percentage: 5 scanned of 20 talkgroups gives 0.25. Nothing
             // caps it at 1 if scanned talkgroups exceed the total.
-            if (!TotalNumberOfTalkgroupsInTheSystem.Equals(0) && !nut.Equals(0))
+            if (!TotalNumberOfTalkgroupsInTheSystem.Equals(0) && !uniqueScannedTalkgroups.Equals(0))
             {
-                return (nut / TotalNumberOfTalkgroupsInTheSystem);
+                return (uniqueScannedTalkgroups / TotalNumberOfTalkgroupsInTheSystem);
             }
 
             return 0.0;
@@ -179,13 +179,13 @@ namespace GardeFen.CapacityMaxEP.Entities.CapacityEstimator.System
 
         private double CalculateTotalIncreaseToTheNumberOfUsersScanningTheScannedTalkgroups()
         {
-            var nut = SystemicVars.NumberOfUniqueScannedTalkgroups;
+            var uniqueScannedTalkgroups = SystemicVars.NumberOfUniqueScannedTalkgroups;
 
             // With no scanned talkgroups the increase is 0, so later steps treat scanning as
             // having no effect.
-            if (!nut.Equals(0))
+            if (!uniqueScannedTalkgroups.Equals(0))
             {
-                return (TotalEffectiveNumberOfUsersScanningMoreThan1talkgroup / nut);
+                return (TotalEffectiveNumberOfUsersScanningMoreThan1talkgroup / uniqueScannedTalkgroups);
             }
 
             return 0.0;

@@ -7,12 +7,11 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
     public partial class LocationProfileEditor : UserControl
     {
 
-        private void cmbGpsSentOn_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbDataChannel_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Runs when the reporting channel changes. A null selection is treated as TRUNKED, so
             // an unset channel shows the time picker.
             SiteGpsConfiguration.GpsChannelType gpsDataChannel = (cmbDataChannel.SelectedItem != null) ? (((dynamic)cmbDataChannel.SelectedItem).Value) : (SiteGpsConfiguration.GpsChannelType.TRUNKED);
-            SiteGpsConfiguration.GpsDataType gpsUpdateType = (cmbDataType.SelectedItem != null) ? (((dynamic)cmbDataType.SelectedItem).Value) : (SiteGpsConfiguration.GpsDataType.IP_DATA);
             // Trunked channels take the update rate from the time picker. Every other channel
             // takes it from the rate list.
             ShowTimePicker(gpsDataChannel == SiteGpsConfiguration.GpsChannelType.TRUNKED);
@@ -47,15 +46,14 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
         private void cmbDataType_SelectedIndexChanged(object sender, EventArgs e)
         {
             SiteGpsConfiguration.GpsChannelType gpsDataChannel = (cmbDataChannel.SelectedItem != null) ? (((dynamic)cmbDataChannel.SelectedItem).Value) : (SiteGpsConfiguration.GpsChannelType.TRUNKED);
-            // Here a null data type falls back to HIGH_EFFICIENCY_DATA, not IP_DATA as in the
-            // channel handler.
-            SiteGpsConfiguration.GpsDataType gpsUpdateType = (cmbDataType.SelectedItem != null) ? (((dynamic)cmbDataType.SelectedItem).Value) : (SiteGpsConfiguration.GpsDataType.HIGH_EFFICIENCY_DATA);
+            // A null data type falls back to HIGH_EFFICIENCY_DATA.
+            SiteGpsConfiguration.GpsDataType gpsDataType = (cmbDataType.SelectedItem != null) ? (((dynamic)cmbDataType.SelectedItem).Value) : (SiteGpsConfiguration.GpsDataType.HIGH_EFFICIENCY_DATA);
             SiteGpsConfiguration.GpsGatewayType gpsGatewayType = (cmbGatewayType.SelectedItem != null) ? (((dynamic)cmbGatewayType.SelectedItem).Value) : (SiteGpsConfiguration.GpsGatewayType.MNIS_DATA_GATEWAY); 
 
             // Update rates depend on both channel and data type. Window sizes depend on data type
             // and gateway.
-            BindUpdateRate(gpsDataChannel, gpsUpdateType);
-            BindWindowSize(gpsUpdateType, gpsGatewayType);
+            BindUpdateRate(gpsDataChannel, gpsDataType);
+            BindWindowSize(gpsDataType, gpsGatewayType);
             SettingUpUIForGPSConfiguration(gpsDataChannel);
         }
     }

@@ -175,7 +175,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
             btnDelete.Click += BtnDelete_Click;
             // For each combo, the cascade handler is subscribed before view_Changed, so the
             // dependent lists are rebound before the change notification runs.
-            cmbDataChannel.SelectedIndexChanged += cmbGpsSentOn_SelectedIndexChanged;
+            cmbDataChannel.SelectedIndexChanged += cmbDataChannel_SelectedIndexChanged;
             cmbDataType.SelectedIndexChanged += cmbDataType_SelectedIndexChanged;
             cmbGatewayType.SelectedIndexChanged += cmbGatewayType_SelectedIndexChanged;
             cmbDataChannel.SelectedIndexChanged += view_Changed;
@@ -237,8 +237,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
                 // 30 s 0 ms gives 60 + 30 + 0.5 + 0 = 90.5.
                 var hoursConversion = tpUpdateRate.Hours * 60;
                 var milisecondsConversion = ((double)tpUpdateRate.Milliseconds / 60000);
-                var value = hoursConversion + tpUpdateRate.Minutes + ((double)tpUpdateRate.Seconds / 60) + (milisecondsConversion);
-                return value;
+                return hoursConversion + tpUpdateRate.Minutes + ((double)tpUpdateRate.Seconds / 60) + (milisecondsConversion);
             }
             set
             {

@@ -17,17 +17,17 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
         {
             // FirstOrDefault yields a default pair when no profile ID matches the item's Tag, so
             // Key is null and Value is null; the Key check below guards the rest.
-            KeyValuePair<string, dynamic> _current = profileUtil.Profiles.FirstOrDefault(p => p.Value.Configuration.ProfileID.Equals(item.Tag.ToString()));
+            KeyValuePair<string, dynamic> match = profileUtil.Profiles.FirstOrDefault(p => p.Value.Configuration.ProfileID.Equals(item.Tag.ToString()));
             // Runs before the Key check, so it is also reached with a null Value when nothing
             // matches.
-            UpdateProfileInstance(_current.Value);
-            if (!String.IsNullOrEmpty(_current.Key))
+            UpdateProfileInstance(match.Value);
+            if (!String.IsNullOrEmpty(match.Key))
             {
-                ProfileName = _current.Value.Configuration.ProfileName;
+                ProfileName = match.Value.Configuration.ProfileName;
                 // FindStringExact returns -1 when no entry matches the key, which clears the
                 // selection.
-                cmbApplicationType.SelectedIndex = cmbApplicationType.FindStringExact((string)_current.Key);
-                UpdateViewFromConfiguration(_current.Value, _current.Value.Configuration);
+                cmbApplicationType.SelectedIndex = cmbApplicationType.FindStringExact(match.Key);
+                UpdateViewFromConfiguration(match.Value, match.Value.Configuration);
             }
         }
         #endregion
@@ -36,14 +36,14 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
             if (lstProfiles.SelectedItems != null && lstProfiles.SelectedItems.Count > 0)
             {
                 ListViewItem item = lstProfiles.SelectedItems[0];
-                KeyValuePair<string, dynamic> _current = profileUtil.Profiles.FirstOrDefault(p => p.Value.Configuration.ProfileID.Equals(item.Tag.ToString()));
-                UpdateProfileInstance(_current.Value);
+                KeyValuePair<string, dynamic> match = profileUtil.Profiles.FirstOrDefault(p => p.Value.Configuration.ProfileID.Equals(item.Tag.ToString()));
+                UpdateProfileInstance(match.Value);
                 SelectedItemRef = item;
-                if (!String.IsNullOrEmpty(_current.Key))
+                if (!String.IsNullOrEmpty(match.Key))
                 {
-                    ProfileName = _current.Value.Configuration.ProfileName;
-                    cmbApplicationType.SelectedIndex = cmbApplicationType.FindStringExact((string)_current.Key);                    
-                    UpdateContet(_current);
+                    ProfileName = match.Value.Configuration.ProfileName;
+                    cmbApplicationType.SelectedIndex = cmbApplicationType.FindStringExact(match.Key);                    
+                    ShowProfileEditor(match);
                 }
             }
             else if(State == States.Delete && lstProfiles.Items.Count > 0)
@@ -56,7 +56,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
         }
         #endregion
         #region Edit Selected Items and Its Values
-        private void UpdateContet(dynamic profile)
+        private void ShowProfileEditor(dynamic profile)
         {
             // Clearing first keeps only the chosen profile's editor in the panel.
             pnlContainer.Controls.Clear();            

@@ -71,7 +71,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
                 if ((ProfileUtil.SourceEnum)selectedProfile.Value.Configuration.ProfileSource != (ProfileUtil.SourceEnum)selectedProfile.Value.ProfileSource_Temp)
                 {
                     if (VerifyProfilesInUse(ProfileIDEditing).Count == 0)
-                        SaveOnEditign(originalItem, selectedProfile);
+                        SaveEditedProfile(originalItem, selectedProfile);
                     else
                     {
                         ProfilesInUse pInUse = new ProfilesInUse(ProfileName, VerifyProfilesInUse(ProfileIDEditing), "Attempting to change profile source but it is in use by the following sites");
@@ -80,7 +80,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
                     } 
                 }
                 else
-                    SaveOnEditign(originalItem, selectedProfile);
+                    SaveEditedProfile(originalItem, selectedProfile);
             }
             else if (State == States.None || State == States.Save)
                 MessageBox.Show(_NO_CHANGES_, _TOOL_NAME_);

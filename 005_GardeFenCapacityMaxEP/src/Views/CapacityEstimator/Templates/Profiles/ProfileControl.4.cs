@@ -10,7 +10,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
         /// Refreshes the profile data first, then applies the edit only if the rename target is
         /// free. A null listItem is not edited; it only shows the name-exists message.
         /// </summary>
-        private void SaveOnEditign(System.Windows.Forms.ListViewItem listItem, dynamic editedProfile)
+        private void SaveEditedProfile(System.Windows.Forms.ListViewItem listItem, dynamic editedProfile)
         {
             editedProfile.Value.UpdateViewModel();
             if (listItem != null)

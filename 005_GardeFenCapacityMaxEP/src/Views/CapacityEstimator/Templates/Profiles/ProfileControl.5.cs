@@ -43,21 +43,21 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
 
 
         /// <summary>
-        /// Returns the names of sites holding a row whose Tag text equals sTag; an empty list means
+        /// Returns the names of sites holding a row whose Tag text equals profileID; an empty list means
         /// no site uses the profile. Every row in each site must have a non-null Tag.
         /// </summary>
-        private List<string> VerifyProfilesInUse(string sTag)
+        private List<string> VerifyProfilesInUse(string profileID)
         {
-            List<string> AssossiatedSites = new List<string>();
+            List<string> associatedSites = new List<string>();
             foreach (var site in sitesControl)
             {
                 if (site.SiteProfiles.Items.Cast<ListViewItem>().
-                    FirstOrDefault(x => x.Tag.ToString() == sTag) != null)
+                    FirstOrDefault(x => x.Tag.ToString() == profileID) != null)
                 {
-                    AssossiatedSites.Add(site.GetSiteIformation().SiteName);
+                    associatedSites.Add(site.GetSiteIformation().SiteName);
                 }
             }
-            return AssossiatedSites;
+            return associatedSites;
         }
 
 

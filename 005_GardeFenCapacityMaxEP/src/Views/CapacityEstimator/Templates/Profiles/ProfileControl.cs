@@ -80,8 +80,7 @@ namespace GardeFen.CapacityMaxEP.Views.CapacityEstimator.Templates.Profiles
 
             // The tab order is set last, after all child controls exist, so it covers the finished
             // layout.
-            SMcMaster.TabOrderManager tom = new SMcMaster.TabOrderManager(this);
-            tom.SetTabOrder(SMcMaster.TabOrderManager.TabScheme.DownFirst);
+            new SMcMaster.TabOrderManager(this).SetTabOrder(SMcMaster.TabOrderManager.TabScheme.DownFirst);
         }
 
         /// <summary>
