@@ -1,5 +1,5 @@
 // Stand-in for SMcMaster.TabOrderManager, a third-party helper that no package registry serves.
-// Written from its callers in 005 (Capacity Max EP): new TabOrderManager(control)
+// Written from its callers in GardeFen.CapacityMaxEP: new TabOrderManager(control)
 // .SetTabOrder(TabOrderManager.TabScheme.DownFirst) numbers the tab stops column by column,
 // top to bottom, through every nested container.
 using System.Linq;
