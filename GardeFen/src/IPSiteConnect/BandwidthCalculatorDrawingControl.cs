@@ -220,18 +220,18 @@ namespace GardeFen.IPSiteConnect
 
         /// <summary>
         /// True while the router has fewer than 15 repeaters, so at most 15 per router can be
-        /// reached this way. Every repeater's Model.Router must be non-null, because Equals is
-        /// called on it.
+        /// reached this way. The cloned repeater's Model.Router must be non-null, because Equals is
+        /// called on it; a device that a router deletion left with no router is not counted.
         /// </summary>
         private bool IsValidRepeater(RepeaterControl repeaterControl)
         {
-            var repeaterCount = this.RepeaterControls.Count(r => r.Model.Router.Equals(repeaterControl.Model.Router));
+            var repeaterCount = this.RepeaterControls.Count(r => repeaterControl.Model.Router.Equals(r.Model.Router));
             return repeaterCount < 15;
         }
 
         private bool IsValidRepeater(RouterControl routerControl)
         {
-            var repeatersCount = this.RepeaterControls.Count(r => r.Model.Router.Equals(routerControl.Model));
+            var repeatersCount = this.RepeaterControls.Count(r => routerControl.Model.Equals(r.Model.Router));
             return repeatersCount < 15;
         }
 
@@ -452,11 +452,11 @@ namespace GardeFen.IPSiteConnect
         {
             foreach (Control c in this.Controls)
             {
-                if (c is RdacControl && ((RdacControl)c).Model.Router.Equals(routerControl.Model))
+                if (c is RdacControl && routerControl.Model.Equals(((RdacControl)c).Model.Router))
                 {
                     ((RdacControl)c).Model.Router = null;
                 }
-                else if (c is RepeaterControl && ((RepeaterControl)c).Model.Router.Equals(routerControl.Model))
+                else if (c is RepeaterControl && routerControl.Model.Equals(((RepeaterControl)c).Model.Router))
                 {
                     ((RepeaterControl)c).Model.Router = null;
                 }
@@ -471,20 +471,20 @@ namespace GardeFen.IPSiteConnect
         /// </summary>
         private bool RemoveConnectedDevices(RouterControl routerControl)
         {
-            if (RepeaterControls.Exists(r => r.Model.Router.Equals(routerControl.Model) && r.isManagedByRdacOnWan()))
+            if (RepeaterControls.Exists(r => routerControl.Model.Equals(r.Model.Router) && r.isManagedByRdacOnWan()))
             {
                 MessageBox.Show(Wan.MSG_ROUTER_WITH_WAN_MANAGED_REPEATER_DELETE_WARNING, ResourceManager.Manager.Instance.GetString("BoxTitleAtention"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
 
-            if (RepeaterControls.Exists(r => r.Model.Router.Equals(routerControl.Model) && r.Model.Master))
+            if (RepeaterControls.Exists(r => routerControl.Model.Equals(r.Model.Router) && r.Model.Master))
             {
                 MessageBox.Show(Wan.MSG_ROUTER_WITH_MASTER_REPEATER_DELETE_WARNING, ResourceManager.Manager.Instance.GetString("BoxTitleAtention"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
 
-            List<RepeaterControl> repeaters = this.RepeaterControls.Where(r => r.Model.Router.Equals(routerControl.Model)).ToList();
-            List<RdacControl> rdacs = this.RdacControls.Where(r => r.Model.Router.Equals(routerControl.Model)).ToList();
+            List<RepeaterControl> repeaters = this.RepeaterControls.Where(r => routerControl.Model.Equals(r.Model.Router)).ToList();
+            List<RdacControl> rdacs = this.RdacControls.Where(r => routerControl.Model.Equals(r.Model.Router)).ToList();
             if (repeaters.Count() > 0 || rdacs.Count() > 0)
             {
                 if (MessageBox.Show(Wan.MSG_REMOVE_ROUTER_WARNING, ResourceManager.Manager.Instance.GetString("BoxTitleAtention"), MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
@@ -937,8 +937,8 @@ namespace GardeFen.IPSiteConnect
                 ReportItem item = new ReportItem();
                 item.Devices = new List<DeviceModel>();
                 item.RouterName = r.Name;
-                List<DeviceModel> repeaters = RepeaterControls.Where(rep => rep.Model.Router.Equals(r)).Select(rep => new DeviceModel(rep.Model.Name, rep.WanBandWidth, rep.Model.Master)).OrderBy(i => i.DeviceName).ToList();
-                List<DeviceModel> rdacs = RdacControls.Where(rd => rd.Model.Router.Equals(r)).Select(rd => new DeviceModel(rd.Model.Name, rd.WanBandWidth, false)).OrderBy(i => i.DeviceName).ToList();
+                List<DeviceModel> repeaters = RepeaterControls.Where(rep => r.Equals(rep.Model.Router)).Select(rep => new DeviceModel(rep.Model.Name, rep.WanBandWidth, rep.Model.Master)).OrderBy(i => i.DeviceName).ToList();
+                List<DeviceModel> rdacs = RdacControls.Where(rd => r.Equals(rd.Model.Router)).Select(rd => new DeviceModel(rd.Model.Name, rd.WanBandWidth, false)).OrderBy(i => i.DeviceName).ToList();
                 item.Devices.AddRange(repeaters);
                 item.Devices.AddRange(rdacs);
                 result.Add(item);

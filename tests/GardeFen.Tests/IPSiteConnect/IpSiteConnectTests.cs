@@ -321,9 +321,14 @@ namespace GardeFen.Tests.IPSiteConnect
             Answer(DialogResult.No);
             PressDelete(router3);
             Assert.Contains(router3, drawing.RouterControls);
+            // A device left with no router, as DeleteRouter leaves one, blocks neither a later
+            // router deletion nor the report, which lists it under no router.
+            repeater3.Model.Router = null;
             Answer(DialogResult.Yes);
             PressDelete(router3);
             Assert.DoesNotContain(router3, drawing.RouterControls);
+            var report = (List<ReportItem>)drawing.GetType().GetMethod("CreateReportItens", Any).Invoke(drawing, null);
+            Assert.Equal(drawing.RepeaterControls.Count - 1, report.Sum(i => i.Devices.Count));
             Assert.DoesNotContain(drawing.RepeaterControls, x => x.Model.Router == router3.Model);
             Assert.Equal(Wan.MSG_REMOVE_ROUTER_WARNING, messages.Last());
             Assert.Equal(4, messages.Count);
